@@ -233,7 +233,7 @@ namespace RF24_Tool
 
             // Only 433 modules take a separate receive channel, so this field is absent from the
             // 2.4G command.
-            if (rfType == RfType.rf_433)
+            if (rfType == RfType.rf_433m)
             {
                 if (!int.TryParse(this.textbox_RxFrep.Text, out checkValue))
                     checkValue = -1;

@@ -19,80 +19,19 @@ namespace RF24_Tool
         private const int C_STEP_OFF = 0;
         private const int C_STEP_ON = 1;
 
-        enum RfType
-        {
-            rf_433m=1,
-            rf_24g=2,
-        };
-
-        enum RemoteJudge
-        {
-            Nothing = 0,
-            OpenComFirst,
-            CheckBoxFirst
-        };
-
-        enum RemoteState
-        {
-            RemoteIn = 0,
-            RemoteOut
-        };
-
         RfType rfType = RfType.rf_433m;
         RemoteJudge remoteJudge = RemoteJudge.Nothing;
         RemoteState RemoteFlag = RemoteState.RemoteOut;
         byte enterSettings = 0;
         byte readFlag = 0;
-
-        struct _DevaPara
-        {
-            public Int32 ibuad;
-            public Int32 idataLen;
-            public Int32 istop;
-            public Int32 ichksum;
-        }
         byte inCmdStateFlag = 0;
         short formClosed = 0;
 
         _DevaPara mDevaPara;
 
-        struct _ParaChkReg
-        {
-            public Int32 ntime;
-            public bool enable;
-            public Int32 cmdNum;
-            public Int32 step;
-            public Int32 chkCnt;
-            public Int32 cmdNowNum;
-            public Int32 wtime;
-            public ushort uartRst;
-            public ushort uartRstTime;
-        }
-
         _ParaChkReg mParaChkReg;
 
-        struct _ComRxBuf
-        {
-            public short cnt;
-            public byte[] rxBuff;
-            public short pos;
-            public ushort frameOverTime;
-            public bool framewaitFlag;
-            public bool frameRcvOverFlag;
-        };
-
         _ComRxBuf mComRxBuf;
-
-        struct _UartProReg
-        {
-            public ushort waitAck;
-            public byte state;
-            public int txDepth;
-            public int txHeader;
-            public int pktcs;
-            public byte focusCh;
-            public byte[] txBuffer;
-        }
         _UartProReg g_UartProReg;
         private System.Timers.Timer vTimerOne = null;
         private System.Timers.Timer vTimerCom1 = null;
@@ -103,13 +42,6 @@ namespace RF24_Tool
         int mTxBufWrPtr = 0;
         byte rdRemoteParamFlag = 0;
 
-        struct _ComTxBuf
-        {
-            public Boolean enable;
-            public byte[] cmdBuf;
-            public int cmdLen;
-        }
-
         _ComTxBuf[] mComTxBuf = new _ComTxBuf[CON_TXBUF_LEN];
         byte modbusFlag = 0;
 
@@ -117,7 +49,6 @@ namespace RF24_Tool
         Boolean autoOpenComFlag_setFlag = false;
         Boolean mWiteAll = false;
 
-        private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.ToolTip toolTip1;
         private Sunny.UI.UIGroupBox uiGroupBox1;
         private Sunny.UI.UICheckBox checkBox_remote_set;

@@ -1,0 +1,245 @@
+// Stand-in for the SunnyUI control library (namespace Sunny.UI), which no package registry here
+// serves. It is built on System.Windows.Forms and holds only the members RF24_Tool calls: the
+// controls keep the style values the designer sets, dialogs are modal and tips close themselves.
+// Form1 calls the dialogs and tips from its System.Timers threads too, so they run on the UI thread.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Sunny.UI
+{
+    public enum UIStyle
+    {
+        Custom,
+        Blue
+    }
+
+    public enum UIDropDownStyle
+    {
+        DropDown,
+        DropDownList
+    }
+
+    public static class UILocalize
+    {
+        public static string InfoTitle = "提示";
+    }
+
+    public static class UIMessageDialog
+    {
+        public static bool ShowMessageDialog(string message, string title, bool showCancelButton, UIStyle style)
+        {
+            Form owner = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            return ShowMessageDialog(owner, message, title, showCancelButton, style);
+        }
+
+        public static bool ShowMessageDialog(string message, string title, bool showCancelButton, UIStyle style, bool showMask, bool topMost)
+        {
+            return ShowMessageDialog(message, title, showCancelButton, style);
+        }
+
+        public static bool ShowMessageDialog(Form owner, string message, string title, bool showCancelButton, UIStyle style)
+        {
+            bool ok = false;
+            UIForm.OnUiThread(owner, () =>
+            {
+                using (Form dialog = new Form())
+                {
+                    dialog.Text = title;
+                    dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
+                    dialog.StartPosition = owner != null ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen;
+                    dialog.MinimizeBox = false;
+                    dialog.MaximizeBox = false;
+                    dialog.ShowInTaskbar = false;
+                    dialog.AutoSize = true;
+                    dialog.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+                    FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
+                    Button okButton = new Button { Text = "确定", DialogResult = DialogResult.OK };
+                    buttons.Controls.Add(okButton);
+                    dialog.AcceptButton = okButton;
+                    if (showCancelButton)
+                    {
+                        Button cancelButton = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
+                        buttons.Controls.Add(cancelButton);
+                        dialog.CancelButton = cancelButton;
+                    }
+                    dialog.Controls.Add(new Label { Text = message, AutoSize = true, MaximumSize = new Size(480, 0), Padding = new Padding(16), Dock = DockStyle.Top });
+                    dialog.Controls.Add(buttons);
+                    ok = (owner != null ? dialog.ShowDialog(owner) : dialog.ShowDialog()) == DialogResult.OK;
+                }
+            });
+            return ok;
+        }
+    }
+
+    public class UIForm : Form
+    {
+        public UIStyle Style { get; set; }
+        public Color TitleColor { get; set; }
+        public Font TitleFont { get; set; }
+        public Rectangle ZoomScaleRect { get; set; }
+
+        /// <summary>Runs action on the thread that owns form, waiting for it to finish.</summary>
+        internal static void OnUiThread(Form form, Action action)
+        {
+            if (form != null && form.IsHandleCreated && form.InvokeRequired)
+                form.Invoke(action);
+            else
+                action();
+        }
+
+        public void ShowErrorDialog(string message)
+        {
+            ShowErrorDialog(message, false);
+        }
+
+        public void ShowErrorDialog(string message, bool showMask)
+        {
+            UIMessageDialog.ShowMessageDialog(this, message, "错误", false, Style);
+        }
+
+        public bool ShowAskDialog(string message)
+        {
+            return UIMessageDialog.ShowMessageDialog(this, message, "询问", true, Style);
+        }
+
+        public void ShowInfoTip(string text, int delay = 1000, bool floating = true)
+        {
+            ShowTip(text, delay, Color.FromArgb(80, 160, 255));
+        }
+
+        public void ShowSuccessTip(string text, int delay = 1000, bool floating = true)
+        {
+            ShowTip(text, delay, Color.FromArgb(110, 190, 40));
+        }
+
+        public void ShowErrorTip(string text, int delay = 1000, bool floating = true)
+        {
+            ShowTip(text, delay, Color.FromArgb(230, 80, 80));
+        }
+
+        /// <summary>Shows text in a small window over the form that closes itself after delay ms.</summary>
+        private void ShowTip(string text, int delay, Color color)
+        {
+            OnUiThread(this, () =>
+            {
+                Form tip = new Form
+                {
+                    Text = text,
+                    FormBorderStyle = FormBorderStyle.None,
+                    ShowInTaskbar = false,
+                    StartPosition = FormStartPosition.Manual,
+                    BackColor = color,
+                    AutoSize = true,
+                    AutoSizeMode = AutoSizeMode.GrowAndShrink
+                };
+                tip.Controls.Add(new Label { Text = text, AutoSize = true, ForeColor = Color.White, Padding = new Padding(12) });
+                Timer timer = new Timer { Interval = delay };
+                timer.Tick += (s, e) => { timer.Dispose(); tip.Close(); };
+                tip.Show(this);
+                tip.Location = new Point(Left + (Width - tip.Width) / 2, Top + (Height - tip.Height) / 2);
+                timer.Start();
+            });
+        }
+    }
+
+    public class UIButton : Button
+    {
+        public UIStyle Style { get; set; }
+        public bool StyleCustomMode { get; set; }
+        public Font TipsFont { get; set; }
+
+        public Color FillColor
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
+    }
+
+    /// <summary>A button that shows a symbol; this stand-in draws every symbol as "?".</summary>
+    public class UISymbolButton : UIButton
+    {
+        public int Symbol { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            TextRenderer.DrawText(e.Graphics, "?", Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+    }
+
+    public class UIComboBox : ComboBox
+    {
+        public UIStyle Style { get; set; }
+        public Color ItemHoverColor { get; set; }
+        public Color ItemSelectForeColor { get; set; }
+        public int FilterMaxCount { get; set; }
+        public ContentAlignment TextAlignment { get; set; }
+        public string Watermark { get; set; }
+
+        public Color FillColor
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
+
+        public new UIDropDownStyle DropDownStyle
+        {
+            get { return base.DropDownStyle == ComboBoxStyle.DropDownList ? UIDropDownStyle.DropDownList : UIDropDownStyle.DropDown; }
+            set { base.DropDownStyle = value == UIDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
+        }
+    }
+
+    public class UITextBox : TextBox
+    {
+        public UIStyle Style { get; set; }
+        public int ButtonWidth { get; set; }
+        public bool ShowText { get; set; }
+        public string Watermark { get; set; }
+
+        public bool ShowScrollBar
+        {
+            get { return ScrollBars != ScrollBars.None; }
+            set { ScrollBars = value ? ScrollBars.Vertical : ScrollBars.None; }
+        }
+
+        public ContentAlignment TextAlignment
+        {
+            get { return textAlignment; }
+            set
+            {
+                textAlignment = value;
+                int bits = (int)value;
+                TextAlign = (bits & 0x111) != 0 ? HorizontalAlignment.Left : (bits & 0x222) != 0 ? HorizontalAlignment.Center : HorizontalAlignment.Right;
+            }
+        }
+        private ContentAlignment textAlignment = ContentAlignment.MiddleLeft;
+    }
+
+    public class UIGroupBox : GroupBox
+    {
+        public UIStyle Style { get; set; }
+        public ContentAlignment TextAlignment { get; set; }
+        public Color RectColor { get; set; }
+        public Color RectDisableColor { get; set; }
+    }
+
+    public class UICheckBox : CheckBox
+    {
+        public UIStyle Style { get; set; }
+    }
+
+    /// <summary>A caption with a line drawn after it.</summary>
+    public class UILine : Label
+    {
+        public UIStyle Style { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            int x = TextRenderer.MeasureText(Text, Font).Width + 4;
+            using (Pen pen = new Pen(ForeColor))
+                e.Graphics.DrawLine(pen, x, Height / 2, Width, Height / 2);
+        }
+    }
+}
