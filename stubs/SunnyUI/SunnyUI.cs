@@ -51,20 +51,20 @@ namespace Sunny.UI
                     dialog.MinimizeBox = false;
                     dialog.MaximizeBox = false;
                     dialog.ShowInTaskbar = false;
-                    dialog.AutoSize = true;
-                    dialog.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-                    FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
-                    Button okButton = new Button { Text = "确定", DialogResult = DialogResult.OK };
-                    buttons.Controls.Add(okButton);
+                    Size text = TextRenderer.MeasureText(message, dialog.Font, new Size(480, 0), TextFormatFlags.WordBreak);
+                    dialog.ClientSize = new Size(Math.Max(text.Width + 32, 260), text.Height + 80);
+                    dialog.Controls.Add(new Label { Text = message, Location = new Point(16, 16), Size = text });
+                    Button okButton = new Button { Text = "确定", DialogResult = DialogResult.OK, Size = new Size(75, 28) };
+                    okButton.Location = new Point(dialog.ClientSize.Width - 91, dialog.ClientSize.Height - 44);
+                    dialog.Controls.Add(okButton);
                     dialog.AcceptButton = okButton;
                     if (showCancelButton)
                     {
-                        Button cancelButton = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
-                        buttons.Controls.Add(cancelButton);
+                        Button cancelButton = new Button { Text = "取消", DialogResult = DialogResult.Cancel, Size = okButton.Size };
+                        cancelButton.Location = new Point(okButton.Left - 91, okButton.Top);
+                        dialog.Controls.Add(cancelButton);
                         dialog.CancelButton = cancelButton;
                     }
-                    dialog.Controls.Add(new Label { Text = message, AutoSize = true, MaximumSize = new Size(480, 0), Padding = new Padding(16), Dock = DockStyle.Top });
-                    dialog.Controls.Add(buttons);
                     ok = (owner != null ? dialog.ShowDialog(owner) : dialog.ShowDialog()) == DialogResult.OK;
                 }
             });
@@ -129,15 +129,15 @@ namespace Sunny.UI
                     FormBorderStyle = FormBorderStyle.None,
                     ShowInTaskbar = false,
                     StartPosition = FormStartPosition.Manual,
-                    BackColor = color,
-                    AutoSize = true,
-                    AutoSizeMode = AutoSizeMode.GrowAndShrink
+                    BackColor = color
                 };
-                tip.Controls.Add(new Label { Text = text, AutoSize = true, ForeColor = Color.White, Padding = new Padding(12) });
+                Size size = TextRenderer.MeasureText(text, tip.Font);
+                tip.ClientSize = new Size(size.Width + 24, size.Height + 24);
+                tip.Controls.Add(new Label { Text = text, ForeColor = Color.White, Location = new Point(12, 12), Size = size });
                 Timer timer = new Timer { Interval = delay };
-                timer.Tick += (s, e) => { timer.Dispose(); tip.Close(); };
-                tip.Show(this);
+                timer.Tick += (s, e) => { timer.Dispose(); tip.Close(); Invalidate(true); };
                 tip.Location = new Point(Left + (Width - tip.Width) / 2, Top + (Height - tip.Height) / 2);
+                tip.Show(this);
                 timer.Start();
             });
         }
