@@ -164,6 +164,24 @@ namespace RF24_Tool
                         return false;
                 }
                 mUserCom.Open();
+                // Mono never raises DataReceived, so there a background loop hands the received
+                // bytes to ComPort_DataReceived while this port stays open.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    SerialPort port = mUserCom;
+                    new Thread(() =>
+                    {
+                        try
+                        {
+                            while (port.IsOpen)
+                            {
+                                if (port.BytesToRead > 0) ComPort_DataReceived(port, null);
+                                Thread.Sleep(1);
+                            }
+                        }
+                        catch (Exception) { }   //串口在检查之后被关闭
+                    }) { IsBackground = true }.Start();
+                }
                 return true;
             }
             catch (Exception ee)
