@@ -988,7 +988,7 @@ namespace RF24_Tool
             toolTip1.InitialDelay = 500;
             toolTip1.ReshowDelay = 500;
             toolTip1.ShowAlways = true;
-            toolTip1.SetToolTip(this.Tip17, "空中波特率越大,传输速度越快,通讯距离越短");
+            toolTip1.SetToolTip(this.Tip8, "空中波特率越大,传输速度越快,通讯距离越短");
         }
         /********************************************************
         // 功能：设置发射功率鼠标提示
