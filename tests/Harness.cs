@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using RF24_Tool;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RF24_Tool.Tests
+{
+    /// <summary>
+    /// The program as Program.Main starts it, on a UI thread of its own, talking to stubs/rf_module.py
+    /// over a pty at a port of this test's own.
+    /// </summary>
+    public sealed class App : IDisposable
+    {
+        private static int nextPort = 70;
+        private readonly Thread uiThread;
+        private readonly List<Process> modules = new List<Process>();
+        private readonly List<string> moduleLog = new List<string>();
+        public readonly string Port;
+        public readonly Form1 Form;
+
+        public App(bool remote = false)
+        {
+            Port = StartModule(remote);
+            MethodInfo main = typeof(Form1).Assembly.GetType("RF24_Tool.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            uiThread = new Thread(() => main.Invoke(null, null));
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.Start();
+            Until(() => Application.OpenForms.OfType<Form1>().Any(f => f.Visible), "the window opens");
+            Form = Application.OpenForms.OfType<Form1>().First();
+            Get(() => C<ComboBox>("cbbComList").SelectedItem = Port);
+        }
+
+        public string StartModule(bool remote = false)
+        {
+            string port = "/dev/ttyUSB" + nextPort++;
+            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/rf_module.py");
+            Process module = Process.Start(new ProcessStartInfo("python3", "-u \"" + script + "\" --port " + port + (remote ? " --remote" : ""))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            module.OutputDataReceived += (s, e) => { if (e.Data != null) lock (moduleLog) moduleLog.Add(e.Data); };
+            module.BeginOutputReadLine();
+            modules.Add(module);
+            Until(() => File.Exists(port), "the module's port appears");
+            return port;
+        }
+
+        /// <summary>Commands the module received, in order.</summary>
+        public List<string> Received()
+        {
+            lock (moduleLog)
+                return moduleLog.Where(l => l.StartsWith("rx ")).Select(l => l.Substring(4, l.IndexOf('\'', 4) - 4)).ToList();
+        }
+
+        /// <summary>Waits for the module to receive command after the first skip commands.</summary>
+        public void WaitReceived(string command, int skip = 0)
+        {
+            Until(() => Received().Skip(skip).Contains(command), "the module receives " + command);
+        }
+
+        /// <summary>Pauses or resumes the module, so that it answers nothing meanwhile.</summary>
+        public void PauseModule(bool pause)
+        {
+            Process.Start("kill", (pause ? "-STOP " : "-CONT ") + modules[0].Id).WaitForExit();
+        }
+
+        public T C<T>(string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public T Get<T>(Func<T> read)
+        {
+            return (T)Form.Invoke(read);
+        }
+
+        /// <summary>Runs action on the UI thread without waiting, as it may open a modal dialog.</summary>
+        public void Do(Action action)
+        {
+            Form.BeginInvoke(action);
+        }
+
+        public void Click(string button)
+        {
+            Do(() => C<Button>(button).PerformClick());
+        }
+
+        public void Select(string comboBox, int index)
+        {
+            Do(() => C<ComboBox>(comboBox).SelectedIndex = index);
+        }
+
+        public void SetText(string textBox, string text)
+        {
+            Do(() => C<TextBox>(textBox).Text = text);
+        }
+
+        public string Text(string control)
+        {
+            return Get(() => C<Control>(control).Text);
+        }
+
+        private Form[] OtherForms()
+        {
+            return Get(() => Application.OpenForms.Cast<Form>().Where(f => f != Form).ToArray());
+        }
+
+        /// <summary>Waits for a modal dialog, answers it with OK or Cancel and returns its text.</summary>
+        public string Dialog(bool ok = true, int timeoutMs = 15000)
+        {
+            Form dialog = null;
+            Until(() => (dialog = OtherForms().FirstOrDefault(f => Get(() => f.AcceptButton != null))) != null, "a dialog", timeoutMs);
+            string text = Get(() => dialog.Controls.OfType<Label>().First().Text);
+            Do(() => dialog.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel);
+            Until(() => !OtherForms().Contains(dialog), "the dialog closes");
+            return text;
+        }
+
+        /// <summary>Waits for a tip that shows text.</summary>
+        public void Tip(string text)
+        {
+            Until(() => OtherForms().Any(f => Get(() => f.AcceptButton == null && f.Text == text)), "the tip " + text);
+        }
+
+        /// <summary>Opens the port and enters command mode, waiting for the parameters to be read.</summary>
+        public void EnterCommandMode()
+        {
+            Click("btKEY_OpenCOM");
+            Until(() => Text("btKEY_OpenCOM") == "关闭串口", "the port opens");
+            Click("btKey_GoCmdMode");
+            Tip("读出参数成功");
+        }
+
+        public static void Until(Func<bool> condition, string what, int timeoutMs = 15000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.ElapsedMilliseconds > timeoutMs)
+                    throw new TimeoutException("waited in vain for " + what);
+                Thread.Sleep(20);
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (Form dialog in OtherForms())
+                Do(() => dialog.DialogResult = DialogResult.Cancel);
+            Do(() => Form.Close());
+            uiThread.Join(10000);
+            // Form1 leaves its timers and port to the end of the process; this one ends here.
+            ((System.Timers.Timer)typeof(Form1).GetField("vTimerOne", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form)).Stop();
+            object port = typeof(Form1).GetField("mMyComLibAPI", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            if (port != null)
+                port.GetType().GetMethod("myComLibAPI_CloseCom").Invoke(port, null);
+            foreach (Process module in modules)
+                Process.Start("kill", "-CONT " + module.Id).WaitForExit();
+            foreach (Process module in modules)
+                Process.Start("kill", module.Id.ToString()).WaitForExit();
+            foreach (Process module in modules)
+                module.WaitForExit(5000);
+        }
+    }
+}
