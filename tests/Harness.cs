@@ -24,7 +24,7 @@ namespace RF24_Tool.Tests
         private readonly List<Process> modules = new List<Process>();
         private readonly List<string> moduleLog = new List<string>();
         public readonly string Port;
-        public readonly Form1 Form;
+        public Form1 Form;
 
         public App(bool remote = false)
         {
@@ -33,8 +33,7 @@ namespace RF24_Tool.Tests
             uiThread = new Thread(() => main.Invoke(null, null));
             uiThread.SetApartmentState(ApartmentState.STA);
             uiThread.Start();
-            Until(() => Application.OpenForms.OfType<Form1>().Any(f => f.Visible), "the window opens");
-            Form = Application.OpenForms.OfType<Form1>().First();
+            Until(() => (Form = Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f.Visible)) != null, "the window opens");
             Get(() => C<ComboBox>("cbbComList").SelectedItem = Port);
         }
 
@@ -111,7 +110,8 @@ namespace RF24_Tool.Tests
 
         private Form[] OtherForms()
         {
-            return Get(() => Application.OpenForms.Cast<Form>().Where(f => f != Form).ToArray());
+            // Only this window's thread's forms: a test before may have left a tip open.
+            return Get(() => Application.OpenForms.Cast<Form>().Where(f => f != Form && !f.InvokeRequired).ToArray());
         }
 
         /// <summary>Waits for a modal dialog, answers it with OK or Cancel and returns its text.</summary>
@@ -125,10 +125,21 @@ namespace RF24_Tool.Tests
             return text;
         }
 
-        /// <summary>Waits for a tip that shows text.</summary>
+        /// <summary>Waits for a tip that shows text, then for it to close.</summary>
         public void Tip(string text)
         {
-            Until(() => OtherForms().Any(f => Get(() => f.AcceptButton == null && f.Text == text)), "the tip " + text);
+            Func<bool> shown = () => OtherForms().Any(f => Get(() => f.AcceptButton == null && f.Text == text));
+            Until(shown, "the tip " + text);
+            Until(() => !shown(), "the tip " + text + " closes");
+        }
+
+        /// <summary>Presses a setting's button and waits for the command and the tip of its answer.</summary>
+        public void Setting(string button, string command, string tip = "设置成功")
+        {
+            int sent = Received().Count;
+            Click(button);
+            WaitReceived(command, sent);
+            Tip(tip);
         }
 
         /// <summary>Opens the port and enters command mode, waiting for the parameters to be read.</summary>
@@ -153,19 +164,23 @@ namespace RF24_Tool.Tests
 
         public void Dispose()
         {
-            foreach (Form dialog in OtherForms())
-                Do(() => dialog.DialogResult = DialogResult.Cancel);
-            Do(() => Form.Close());
-            uiThread.Join(10000);
+            if (!Form.IsDisposed)
+            {
+                foreach (Form dialog in OtherForms())
+                    Do(() => dialog.DialogResult = DialogResult.Cancel);
+                Until(() => OtherForms().Length == 0, "the dialogs close");
+                Do(() => Form.Close());
+                uiThread.Join(10000);
+            }
             // Form1 leaves its timers and port to the end of the process; this one ends here.
-            ((System.Timers.Timer)typeof(Form1).GetField("vTimerOne", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form)).Stop();
-            object port = typeof(Form1).GetField("mMyComLibAPI", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            foreach (string timer in new[] { "vTimerOne", "vTimerCom1" })
+                C<System.Timers.Timer>(timer)?.Stop();
+            object port = C<object>("mMyComLibAPI");
             if (port != null)
                 port.GetType().GetMethod("myComLibAPI_CloseCom").Invoke(port, null);
-            foreach (Process module in modules)
-                Process.Start("kill", "-CONT " + module.Id).WaitForExit();
-            foreach (Process module in modules)
-                Process.Start("kill", module.Id.ToString()).WaitForExit();
+            string ids = string.Join(" ", modules.Select(m => m.Id));
+            Process.Start("kill", "-CONT " + ids).WaitForExit();
+            Process.Start("kill", ids).WaitForExit();
             foreach (Process module in modules)
                 module.WaitForExit(5000);
         }
