@@ -22,7 +22,7 @@ namespace Sunny.UI
 
     public static class UILocalize
     {
-        public static string InfoTitle = "提示";
+        public static readonly string InfoTitle = "提示";
     }
 
     public static class UIMessageDialog
