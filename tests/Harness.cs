@@ -30,10 +30,11 @@ namespace RF24_Tool.Tests
         {
             Port = StartModule(remote);
             MethodInfo main = typeof(Form1).Assembly.GetType("RF24_Tool.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            List<Form1> before = Application.OpenForms.OfType<Form1>().ToList();
             uiThread = new Thread(() => main.Invoke(null, null));
             uiThread.SetApartmentState(ApartmentState.STA);
             uiThread.Start();
-            Until(() => (Form = Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f.Visible)) != null, "the window opens");
+            Until(() => (Form = Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f.Visible && !before.Contains(f))) != null, "the window opens");
             Get(() => C<ComboBox>("cbbComList").SelectedItem = Port);
         }
 
@@ -164,25 +165,31 @@ namespace RF24_Tool.Tests
 
         public void Dispose()
         {
-            if (!Form.IsDisposed)
+            try
             {
-                foreach (Form dialog in OtherForms())
-                    Do(() => dialog.DialogResult = DialogResult.Cancel);
-                Until(() => OtherForms().Length == 0, "the dialogs close");
-                Do(() => Form.Close());
-                uiThread.Join(10000);
+                if (!Form.IsDisposed)
+                {
+                    foreach (Form dialog in OtherForms())
+                        Do(() => dialog.DialogResult = DialogResult.Cancel);
+                    Until(() => OtherForms().Length == 0, "the dialogs close");
+                    Do(() => Form.Close());
+                    uiThread.Join(10000);
+                }
             }
-            // Form1 leaves its timers and port to the end of the process; this one ends here.
-            foreach (string timer in new[] { "vTimerOne", "vTimerCom1" })
-                C<System.Timers.Timer>(timer)?.Stop();
-            object port = C<object>("mMyComLibAPI");
-            if (port != null)
-                port.GetType().GetMethod("myComLibAPI_CloseCom").Invoke(port, null);
-            string ids = string.Join(" ", modules.Select(m => m.Id));
-            Process.Start("kill", "-CONT " + ids).WaitForExit();
-            Process.Start("kill", ids).WaitForExit();
-            foreach (Process module in modules)
-                module.WaitForExit(5000);
+            finally
+            {
+                // Form1 leaves its timers and port to the end of the process; this one ends here.
+                foreach (string timer in new[] { "vTimerOne", "vTimerCom1" })
+                    C<System.Timers.Timer>(timer)?.Stop();
+                object port = C<object>("mMyComLibAPI");
+                if (port != null)
+                    port.GetType().GetMethod("myComLibAPI_CloseCom").Invoke(port, null);
+                string ids = string.Join(" ", modules.Select(m => m.Id));
+                Process.Start("kill", "-CONT " + ids).WaitForExit();
+                Process.Start("kill", ids).WaitForExit();
+                foreach (Process module in modules)
+                    module.WaitForExit(5000);
+            }
         }
     }
 }

@@ -4,6 +4,7 @@
 // Form1 calls the dialogs and tips from its System.Timers threads too, so they run on the UI thread.
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Sunny.UI
@@ -29,8 +30,8 @@ namespace Sunny.UI
     {
         public static bool ShowMessageDialog(string message, string title, bool showCancelButton, UIStyle style)
         {
-            Form owner = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
-            return ShowMessageDialog(owner, message, title, showCancelButton, style);
+            // The program's window, which runs the dialog on its thread.
+            return ShowMessageDialog(Application.OpenForms.OfType<UIForm>().LastOrDefault(), message, title, showCancelButton, style);
         }
 
         public static bool ShowMessageDialog(string message, string title, bool showCancelButton, UIStyle style, bool showMask, bool topMost)
@@ -135,7 +136,7 @@ namespace Sunny.UI
                 tip.ClientSize = new Size(size.Width + 24, size.Height + 24);
                 tip.Controls.Add(new Label { Text = text, ForeColor = Color.White, Location = new Point(12, 12), Size = size });
                 Timer timer = new Timer { Interval = delay };
-                timer.Tick += (s, e) => { timer.Dispose(); tip.Close(); Invalidate(true); };
+                timer.Tick += (s, e) => { timer.Dispose(); tip.Close(); if (!IsDisposed) Invalidate(true); };
                 tip.Location = new Point(Left + (Width - tip.Width) / 2, Top + (Height - tip.Height) / 2);
                 tip.Show(this);
                 timer.Start();
