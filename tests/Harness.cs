@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using RF24_Tool;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -21,6 +20,7 @@ namespace RF24_Tool.Tests
     {
         private static int nextPort = 70;
         private readonly Thread uiThread;
+        private Exception uiError;
         private readonly List<Process> modules = new List<Process>();
         private readonly List<string> moduleLog = new List<string>();
         public readonly string Port;
@@ -31,7 +31,11 @@ namespace RF24_Tool.Tests
             Port = StartModule(remote);
             MethodInfo main = typeof(Form1).Assembly.GetType("RF24_Tool.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             List<Form1> before = Application.OpenForms.OfType<Form1>().ToList();
-            uiThread = new Thread(() => main.Invoke(null, null));
+            uiThread = new Thread(() =>
+            {
+                try { main.Invoke(null, null); }
+                catch (Exception e) { uiError = e; }   // fails this test rather than the test host
+            });
             uiThread.SetApartmentState(ApartmentState.STA);
             uiThread.Start();
             Until(() => (Form = Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f.Visible && !before.Contains(f))) != null, "the window opens");
@@ -67,10 +71,10 @@ namespace RF24_Tool.Tests
             Until(() => Received().Skip(skip).Contains(command), "the module receives " + command);
         }
 
-        /// <summary>Pauses or resumes the module, so that it answers nothing meanwhile.</summary>
-        public void PauseModule(bool pause)
+        /// <summary>Pauses the module until the end of the test, so that it answers nothing.</summary>
+        public void PauseModule()
         {
-            Process.Start("kill", (pause ? "-STOP " : "-CONT ") + modules[0].Id).WaitForExit();
+            Process.Start("kill", "-STOP " + modules[0].Id).WaitForExit();
         }
 
         public T C<T>(string name)
@@ -109,27 +113,28 @@ namespace RF24_Tool.Tests
             return Get(() => C<Control>(control).Text);
         }
 
-        private Form[] OtherForms()
+        /// <summary>The dialogs (with an OK button) or the tips open on this window's thread.</summary>
+        private Form[] OtherForms(bool dialogs)
         {
             // Only this window's thread's forms: a test before may have left a tip open.
-            return Get(() => Application.OpenForms.Cast<Form>().Where(f => f != Form && !f.InvokeRequired).ToArray());
+            return Get(() => Application.OpenForms.Cast<Form>().Where(f => f != Form && !f.InvokeRequired && (f.AcceptButton != null) == dialogs).ToArray());
         }
 
         /// <summary>Waits for a modal dialog, answers it with OK or Cancel and returns its text.</summary>
         public string Dialog(bool ok = true, int timeoutMs = 15000)
         {
             Form dialog = null;
-            Until(() => (dialog = OtherForms().FirstOrDefault(f => Get(() => f.AcceptButton != null))) != null, "a dialog", timeoutMs);
+            Until(() => (dialog = OtherForms(true).FirstOrDefault()) != null, "a dialog", timeoutMs);
             string text = Get(() => dialog.Controls.OfType<Label>().First().Text);
             Do(() => dialog.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel);
-            Until(() => !OtherForms().Contains(dialog), "the dialog closes");
+            Until(() => !OtherForms(true).Contains(dialog), "the dialog closes");
             return text;
         }
 
         /// <summary>Waits for a tip that shows text, then for it to close.</summary>
         public void Tip(string text)
         {
-            Func<bool> shown = () => OtherForms().Any(f => Get(() => f.AcceptButton == null && f.Text == text));
+            Func<bool> shown = () => Get(() => OtherForms(false).Any(f => f.Text == text));
             Until(shown, "the tip " + text);
             Until(() => !shown(), "the tip " + text + " closes");
         }
@@ -169,9 +174,9 @@ namespace RF24_Tool.Tests
             {
                 if (!Form.IsDisposed)
                 {
-                    foreach (Form dialog in OtherForms())
+                    foreach (Form dialog in OtherForms(true))
                         Do(() => dialog.DialogResult = DialogResult.Cancel);
-                    Until(() => OtherForms().Length == 0, "the dialogs close");
+                    Until(() => OtherForms(true).Length == 0, "the dialogs close");
                     Do(() => Form.Close());
                     uiThread.Join(10000);
                 }
@@ -190,6 +195,8 @@ namespace RF24_Tool.Tests
                 foreach (Process module in modules)
                     module.WaitForExit(5000);
             }
+            if (uiError != null)
+                throw uiError;
         }
     }
 }

@@ -141,7 +141,7 @@ namespace RF24_Tool.Tests
                 Assert.Equal("Error：请先进入命令模式！", app.Dialog());
                 app.Click("btKey_GoCmdMode");
                 app.Tip("读出参数成功");
-                app.PauseModule(true);
+                app.PauseModule();
                 app.Click("btKey_ReadAllPara");
                 Assert.StartsWith(LocalReadFailed, app.Dialog());
             }
