@@ -121,10 +121,10 @@ namespace RF24_Tool.Tests
         }
 
         /// <summary>Waits for a modal dialog, answers it with OK or Cancel and returns its text.</summary>
-        public string Dialog(bool ok = true, int timeoutMs = 15000)
+        public string Dialog(bool ok = true)
         {
             Form dialog = null;
-            Until(() => (dialog = OtherForms(true).FirstOrDefault()) != null, "a dialog", timeoutMs);
+            Until(() => (dialog = OtherForms(true).FirstOrDefault()) != null, "a dialog");
             string text = Get(() => dialog.Controls.OfType<Label>().First().Text);
             Do(() => dialog.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel);
             Until(() => !OtherForms(true).Contains(dialog), "the dialog closes");
@@ -157,12 +157,12 @@ namespace RF24_Tool.Tests
             Tip("读出参数成功");
         }
 
-        public static void Until(Func<bool> condition, string what, int timeoutMs = 15000)
+        public static void Until(Func<bool> condition, string what)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!condition())
             {
-                if (watch.ElapsedMilliseconds > timeoutMs)
+                if (watch.ElapsedMilliseconds > 15000)
                     throw new TimeoutException("waited in vain for " + what);
                 Thread.Sleep(20);
             }
