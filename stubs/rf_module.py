@@ -27,6 +27,7 @@ SPEEDS = {getattr(termios, "B%d" % baud): baud for baud in BAUDS}
 SETTINGS = {"CMMD": ("mode", 16), "MDSN": ("station", 255), "BAUD": ("baud", 7), "UAMF": ("format", 14),
             "TFRQ": ("txch", 200), "RFRQ": ("rxch", 200), "RFDR": ("airrate", 10), "RAPW": ("power", 3),
             "USAD": ("addren", 1)}
+LIMITS = dict(SETTINGS.values())
 # The AT+READ answer and the AT+WRIT fields, in this order.
 READ_ORDER = ["mode", "baud", "format", "txch", "rxch", "airrate", "power", "addren", "addr"]
 FACTORY = {"mode": 0, "station": 0, "baud": 3, "format": 2, "txch": 100, "rxch": 100,
@@ -37,8 +38,7 @@ VERSION = "V1.0"
 def valid(name, value):
     if name == "addr":
         return re.fullmatch(r"[0-9A-Fa-f]{4}", value) is not None
-    limit = dict(SETTINGS.values())[name]
-    return value.isdigit() and int(value) <= limit
+    return value.isdigit() and int(value) <= LIMITS[name]
 
 
 class Module:
