@@ -4,9 +4,10 @@
 It opens a pseudo-terminal, links its slave at a serial port name (default /dev/ttyUSB10) and
 answers on the master as the module would: "+++" enters command mode, AT+READ / AT+SREV read the
 parameters and version, the setting commands store checked values, AT+WRIT / AT+REST / AT+DEFA
-restart it. It answers only while the port's speed and frame format match its own, and prints
-each command it receives and each answer it sends. --remote plays the far module in remote-setting
-mode, which answers AT commands without "+++".
+restart it. It answers only while the port's speed and stop bits match its own, and prints each
+command it receives and each answer it sends. A pty carries no data bits or parity, so a local
+frame format that differs from the module's only in those goes unnoticed here. --remote plays the
+far module in remote-setting mode, which answers AT commands without "+++".
 """
 import argparse
 import os
@@ -103,15 +104,12 @@ class Module:
         return "ok\r\n", False
 
     def matches(self, fd):
-        """Whether the port's speed, data bits, parity and stop bits are the module's own."""
+        """Whether the port's speed and stop bits are the module's own (a pty carries no data bits or parity)."""
         attributes = termios.tcgetattr(fd)
         cflag, speed = attributes[2], attributes[5]
-        data = 8 if cflag & termios.CSIZE == termios.CS8 else 7
-        parity = "None" if not cflag & termios.PARENB else ("Odd" if cflag & termios.PARODD else "Even")
-        own_data, own_stop, own_parity = FORMATS[self.link[1]]
+        own_stop = FORMATS[self.link[1]][1]
         # termios has no 1.5 stop bits: such a port shows one.
-        return (SPEEDS.get(speed) == BAUDS[self.link[0]] and data == own_data and parity == own_parity
-                and bool(cflag & termios.CSTOPB) == (own_stop == "2"))
+        return SPEEDS.get(speed) == BAUDS[self.link[0]] and bool(cflag & termios.CSTOPB) == (own_stop == "2")
 
 
 def main():

@@ -6,6 +6,12 @@
  * which a pty refuses with ENOTTY. For those four requests only, when the kernel refuses them,
  * the line bits are kept here in memory and the call succeeds. Every other ioctl passes through.
  *
+ * It also stands in for the adapter's frame settings. A pty keeps no data bits or parity (the
+ * kernel sets 8 and none on every tcsetattr), and glibc's tcsetattr can then report EINVAL, so
+ * Mono could not open a port with 7 data bits or parity. The tcsetattr here asks for 8 data bits and no
+ * parity, which is what a pty holds, and keeps the rest of the request (speed, stop bits); a real
+ * adapter would use the requested frame.
+ *
  * Build: cc -shared -fPIC -o serial_lines.so serial_lines.c -ldl
  */
 #define _GNU_SOURCE
@@ -13,6 +19,7 @@
 #include <errno.h>
 #include <stdarg.h>
 #include <sys/ioctl.h>
+#include <termios.h>
 
 #define MAX_FD 1024
 
@@ -53,4 +60,15 @@ int ioctl(int fd, unsigned long request, ...)
     default:
         return ret;
     }
+}
+
+int tcsetattr(int fd, int actions, const struct termios *request)
+{
+    static int (*real_tcsetattr)(int, int, const struct termios *);
+    struct termios frame = *request;
+
+    if (!real_tcsetattr)
+        real_tcsetattr = (int (*)(int, int, const struct termios *))dlsym(RTLD_NEXT, "tcsetattr");
+    frame.c_cflag = (frame.c_cflag & ~(CSIZE | PARENB)) | CS8;
+    return real_tcsetattr(fd, actions, &frame);
 }

@@ -298,16 +298,19 @@ namespace RF24_Tool.Tests
             {
                 app.EnterCommandMode();
                 app.Select("comboBox_setBuad", 4);
+                app.Select("comboBox_uartPara", 1);
                 app.SetText("textbox_Frep", "30");
                 app.SetText("textbox_RxFrep", "40");
                 app.Click("btKey_WritePara");
                 Assert.Equal("一键写入参数确认", app.Dialog());
-                app.WaitReceived("AT+WRIT=<0,4,2,30,40,2,0,0,0000>");
+                app.WaitReceived("AT+WRIT=<0,4,1,30,40,2,0,0,0000>");
                 int sent = app.Received().Count;
                 Assert.Equal("一键写入参数成功，请等待2秒", app.Dialog());
                 WaitReopenedAndRead(app, sent);
-                Assert.Equal("19200", app.Text("setUartBaudCb"));
-                Assert.Equal(new[] { "19200", "30", "40" }, new[] { "comboBox_setBuad", "textbox_Frep", "textbox_RxFrep" }.Select(app.Text));
+                Assert.Equal(new[] { "19200", "Even", "7", "1" },
+                    new[] { "setUartBaudCb", "setUartCheckNumCb", "setUartDataNumCb", "setUartStopNumCb" }.Select(app.Text));
+                Assert.Equal(new[] { "19200", "7, 1, Even", "30", "40" },
+                    new[] { "comboBox_setBuad", "comboBox_uartPara", "textbox_Frep", "textbox_RxFrep" }.Select(app.Text));
             }
         }
 
