@@ -136,7 +136,8 @@ namespace Sunny.UI
                 tip.ClientSize = new Size(size.Width + 24, size.Height + 24);
                 tip.Controls.Add(new Label { Text = text, ForeColor = Color.White, Location = new Point(12, 12), Size = size });
                 Timer timer = new Timer { Interval = delay };
-                timer.Tick += (s, e) => { timer.Dispose(); tip.Close(); if (!IsDisposed) Invalidate(true); };
+                // Under Mono, Close leaves the tip on screen while a modal dialog is open; Dispose takes it away.
+                timer.Tick += (s, e) => { timer.Dispose(); tip.Dispose(); if (!IsDisposed) Invalidate(true); };
                 tip.Location = new Point(Left + (Width - tip.Width) / 2, Top + (Height - tip.Height) / 2);
                 tip.Show(this);
                 timer.Start();
@@ -169,8 +170,22 @@ namespace Sunny.UI
         }
     }
 
+    /// <summary>A combo box that draws its own items: Mono's list draws Chinese items as blank rows.</summary>
     public class UIComboBox : ComboBox
     {
+        public UIComboBox()
+        {
+            DrawMode = DrawMode.OwnerDrawFixed;
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter);
+            base.OnDrawItem(e);
+        }
+
         public UIStyle Style { get; set; }
         public Color ItemHoverColor { get; set; }
         public Color ItemSelectForeColor { get; set; }
