@@ -37,6 +37,8 @@ namespace RF24_Tool
 
         private _UserComRxRegs mUserComRxRegs;
         private ComDeviceEnty mComDevice;
+        //接收数据与判定线程之间的互斥锁
+        private readonly object mRxLock = new object();
 
         public myComLibAPI(ComDeviceEnty uComDevice)
         {
@@ -224,7 +226,7 @@ namespace RF24_Tool
             {
 
                 mUserCom.Write(desBuf, 0, len);
-                Console.WriteLine(mComDevice.deviceType + "_TX:" + MyUtil.byteArray_HexStr(desBuf, desBuf.Length));
+                Console.WriteLine(mComDevice.deviceType + "_TX:" + MyUtil.byteArray_HexStr(desBuf, len));
             }
             return true;
         }
@@ -252,21 +254,27 @@ namespace RF24_Tool
                     //接收数据超过指定的时间：判定为数据收完
                     if (timerXx.Duration > mUserComRxRegs.maxWaitTime)
                     {
-                        //数据移动
-                        byte[] desBuf = new byte[mUserComRxRegs.nowRxLen];
-                        // The callback gets a new array sized to exactly this frame, separate from
-                        // the reused receive buffer.
-                        Array.Copy(mUserComRxRegs.nowRxBuffer, 0, desBuf, 0, mUserComRxRegs.nowRxLen);
+                        // ComPort_DataReceived waits on this lock, so a chunk that arrives while the
+                        // frame is handed on starts the next frame instead of being lost.
+                        lock (mRxLock)
+                        {
+                            //数据移动
+                            byte[] desBuf = new byte[mUserComRxRegs.nowRxLen];
+                            // The callback gets a new array sized to exactly this frame, separate from
+                            // the reused receive buffer.
+                            Array.Copy(mUserComRxRegs.nowRxBuffer, 0, desBuf, 0, mUserComRxRegs.nowRxLen);
 
-                        // This runs on the watcher thread, not the UI thread, so handlers that
-                        // touch controls must marshal to the UI.
-                        ComRxMsg_EventCallback(mComDevice.deviceType, desBuf);
-                        Console.WriteLine(mComDevice.deviceType + "_RX:" + MyUtil.byteArray_HexStr(desBuf, mUserComRxRegs.nowRxLen));
+                            // This runs on the watcher thread, not the UI thread, so handlers that
+                            // touch controls must marshal to the UI.
+                            ComRxMsg_EventCallback(mComDevice.deviceType, desBuf);
+                            Console.WriteLine(mComDevice.deviceType + "_RX:" + MyUtil.byteArray_HexStr(desBuf, desBuf.Length));
 
-                        // Resetting rxStep lets the next chunk start a new frame and a new watcher
-                        // thread. Clearing rxThreadOn ends this loop.
-                        mUserComRxRegs.rxStep = 0;
-                        mUserComRxRegs.rxThreadOn = false;
+                            // Resetting rxStep lets the next chunk start a new frame and a new watcher
+                            // thread. Clearing rxThreadOn and leaving the loop end this watcher.
+                            mUserComRxRegs.rxStep = 0;
+                            mUserComRxRegs.rxThreadOn = false;
+                        }
+                        break;
                     }
                 }
             }
@@ -301,20 +309,26 @@ namespace RF24_Tool
                     timerXx.Start();
                     // rxStep 0 means no frame is in progress. The first chunk is copied from index
                     // 0 and starts the watcher thread. Later chunks are appended at nowRxLen until
-                    // the watcher resets rxStep.
-                    if (mUserComRxRegs.rxStep == 0)
+                    // the watcher resets rxStep. A frame that outgrows the receive buffer gets a
+                    // larger one.
+                    lock (mRxLock)
                     {
-                        mUserComRxRegs.rxStep = 1;
-                        //拷贝数据
-                        mUserComRxRegs.nowRxLen = n;
-                        Array.Copy(datBuf, mUserComRxRegs.nowRxBuffer, n);
+                        if (mUserComRxRegs.rxStep == 0)
+                        {
+                            mUserComRxRegs.rxStep = 1;
+                            //拷贝数据
+                            mUserComRxRegs.nowRxLen = n;
+                            if (n > mUserComRxRegs.nowRxBuffer.Length) Array.Resize(ref mUserComRxRegs.nowRxBuffer, n);
+                            Array.Copy(datBuf, mUserComRxRegs.nowRxBuffer, n);
 
-                        ThreadUartStart();
-                    }
-                    else
-                    {
-                        Array.Copy(datBuf, 0, mUserComRxRegs.nowRxBuffer, mUserComRxRegs.nowRxLen, n);
-                        mUserComRxRegs.nowRxLen += n;
+                            ThreadUartStart();
+                        }
+                        else
+                        {
+                            if (mUserComRxRegs.nowRxLen + n > mUserComRxRegs.nowRxBuffer.Length) Array.Resize(ref mUserComRxRegs.nowRxBuffer, mUserComRxRegs.nowRxLen + n);
+                            Array.Copy(datBuf, 0, mUserComRxRegs.nowRxBuffer, mUserComRxRegs.nowRxLen, n);
+                            mUserComRxRegs.nowRxLen += n;
+                        }
                     }
                 }
             }

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
@@ -504,6 +507,49 @@ namespace RF24_Tool.Tests
                 MethodInfo hover = typeof(Control).GetMethod("OnMouseHover", BindingFlags.NonPublic | BindingFlags.Instance);
                 app.Do(() => hover.Invoke(app.C<Control>("Tip8"), new object[] { EventArgs.Empty }));
                 App.Until(() => app.Get(() => app.C<ToolTip>("toolTip1").GetToolTip(app.C<Control>("Tip8"))) == "空中波特率越大,传输速度越快,通讯距离越短", "Tip8's tooltip");
+            }
+        }
+
+        /// <summary>A device on a pty: each line on its input makes it send a 1500-byte frame, then 300 three-byte chunks about 1 ms apart.</summary>
+        private const string Sender = "import os,sys,time,tty\n" +
+            "m,s=os.openpty(); tty.setraw(s); os.symlink(os.ttyname(s),sys.argv[1])\n" +
+            "sys.stdin.readline(); os.write(m,bytes(i%256 for i in range(1500)))\n" +
+            "sys.stdin.readline()\n" +
+            "for i in range(300): os.write(m,bytes([i%256]*3)); time.sleep(0.0012)\n" +
+            "sys.stdin.readline(); os.remove(sys.argv[1])\n";
+
+        [Fact]
+        public void Receive_LongFrameAndQuickChunks_ArriveWhole()
+        {
+            string port = "/dev/ttyUSB69";
+            if (File.Exists(port)) File.Delete(port);
+            Process sender = Process.Start(new ProcessStartInfo("python3", "-c \"" + Sender + "\" " + port) { UseShellExecute = false, RedirectStandardInput = true });
+            Assembly program = typeof(Form1).Assembly;
+            Type api = program.GetType("RF24_Tool.myComLibAPI");
+            object com = null;
+            try
+            {
+                App.Until(() => File.Exists(port), "the sender's port appears");
+                com = Activator.CreateInstance(api, Activator.CreateInstance(program.GetType("RF24_Tool.ComDeviceEnty"), "MD00", port, 9600, 8, "None", "1"));
+                List<byte> received = new List<byte>();
+                Action<string, byte[]> onFrame = (type, msg) => { lock (received) received.AddRange(msg); };
+                EventInfo frames = api.GetEvent("ComRxMsg_EventCallback");
+                frames.AddEventHandler(com, Delegate.CreateDelegate(frames.EventHandlerType, onFrame.Target, onFrame.Method));
+                api.GetMethod("setComRxEndTimeThr").Invoke(com, new object[] { 9600 });
+                Assert.True((bool)api.GetMethod("myComLipAPI_OpenCom").Invoke(com, null));
+                Func<int> count = () => { lock (received) return received.Count; };
+                sender.StandardInput.WriteLine();
+                App.Until(() => count() == 1500, "the long frame");
+                sender.StandardInput.WriteLine();
+                App.Until(() => count() == 2400, "every chunk");
+                Assert.Equal(Enumerable.Range(0, 1500).Select(i => (byte)i).Concat(Enumerable.Range(0, 900).Select(i => (byte)(i / 3))), received);
+            }
+            finally
+            {
+                if (com != null) api.GetMethod("myComLibAPI_CloseCom").Invoke(com, null);
+                sender.Kill();
+                sender.WaitForExit();
+                if (File.Exists(port)) File.Delete(port);
             }
         }
     }
