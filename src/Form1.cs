@@ -547,8 +547,10 @@ namespace RF24_Tool
             if (vTimerOne == null)//define timer
             {
                 // A 20 ms tick. All tick counts in myTimeUserTask (4 for frame end, 27 for retry,
-                // 50, 200) are multiples of this period.
+                // 50, 200) are multiples of this period. The tick runs on the form's thread, as
+                // myTimeUserTask shows dialogs and sets controls.
                 vTimerOne = new System.Timers.Timer(C_TIMER_THR);
+                vTimerOne.SynchronizingObject = this;
                 vTimerOne.Elapsed += new System.Timers.ElapsedEventHandler(this.myTimeUserTask);//myTimeUserTask
                 vTimerOne.AutoReset = true;//enable Rep
                 vTimerOne.Enabled = true;

@@ -1,7 +1,6 @@
 // Stand-in for the SunnyUI control library (namespace Sunny.UI), which no package registry here
 // serves. It is built on System.Windows.Forms and holds only the members RF24_Tool calls: the
 // controls keep the style values the designer sets, dialogs are modal and tips close themselves.
-// Form1 calls the dialogs and tips from its System.Timers threads too, so they run on the UI thread.
 using System;
 using System.Drawing;
 using System.Linq;
@@ -30,7 +29,7 @@ namespace Sunny.UI
     {
         public static bool ShowMessageDialog(string message, string title, bool showCancelButton, UIStyle style)
         {
-            // The program's window, which runs the dialog on its thread.
+            // The program's window owns the dialog.
             return ShowMessageDialog(Application.OpenForms.OfType<UIForm>().LastOrDefault(), message, title, showCancelButton, style);
         }
 
@@ -41,35 +40,30 @@ namespace Sunny.UI
 
         public static bool ShowMessageDialog(Form owner, string message, string title, bool showCancelButton, UIStyle style)
         {
-            bool ok = false;
-            UIForm.OnUiThread(owner, () =>
+            using (Form dialog = new Form())
             {
-                using (Form dialog = new Form())
+                dialog.Text = title;
+                dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
+                dialog.StartPosition = owner != null ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen;
+                dialog.MinimizeBox = false;
+                dialog.MaximizeBox = false;
+                dialog.ShowInTaskbar = false;
+                Size text = TextRenderer.MeasureText(message, dialog.Font, new Size(480, 0), TextFormatFlags.WordBreak);
+                dialog.ClientSize = new Size(Math.Max(text.Width + 32, 260), text.Height + 80);
+                dialog.Controls.Add(new Label { Text = message, Location = new Point(16, 16), Size = text });
+                Button okButton = new Button { Text = "确定", DialogResult = DialogResult.OK, Size = new Size(75, 28) };
+                okButton.Location = new Point(dialog.ClientSize.Width - 91, dialog.ClientSize.Height - 44);
+                dialog.Controls.Add(okButton);
+                dialog.AcceptButton = okButton;
+                if (showCancelButton)
                 {
-                    dialog.Text = title;
-                    dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
-                    dialog.StartPosition = owner != null ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen;
-                    dialog.MinimizeBox = false;
-                    dialog.MaximizeBox = false;
-                    dialog.ShowInTaskbar = false;
-                    Size text = TextRenderer.MeasureText(message, dialog.Font, new Size(480, 0), TextFormatFlags.WordBreak);
-                    dialog.ClientSize = new Size(Math.Max(text.Width + 32, 260), text.Height + 80);
-                    dialog.Controls.Add(new Label { Text = message, Location = new Point(16, 16), Size = text });
-                    Button okButton = new Button { Text = "确定", DialogResult = DialogResult.OK, Size = new Size(75, 28) };
-                    okButton.Location = new Point(dialog.ClientSize.Width - 91, dialog.ClientSize.Height - 44);
-                    dialog.Controls.Add(okButton);
-                    dialog.AcceptButton = okButton;
-                    if (showCancelButton)
-                    {
-                        Button cancelButton = new Button { Text = "取消", DialogResult = DialogResult.Cancel, Size = okButton.Size };
-                        cancelButton.Location = new Point(okButton.Left - 91, okButton.Top);
-                        dialog.Controls.Add(cancelButton);
-                        dialog.CancelButton = cancelButton;
-                    }
-                    ok = (owner != null ? dialog.ShowDialog(owner) : dialog.ShowDialog()) == DialogResult.OK;
+                    Button cancelButton = new Button { Text = "取消", DialogResult = DialogResult.Cancel, Size = okButton.Size };
+                    cancelButton.Location = new Point(okButton.Left - 91, okButton.Top);
+                    dialog.Controls.Add(cancelButton);
+                    dialog.CancelButton = cancelButton;
                 }
-            });
-            return ok;
+                return (owner != null ? dialog.ShowDialog(owner) : dialog.ShowDialog()) == DialogResult.OK;
+            }
         }
     }
 
@@ -79,15 +73,6 @@ namespace Sunny.UI
         public Color TitleColor { get; set; }
         public Font TitleFont { get; set; }
         public Rectangle ZoomScaleRect { get; set; }
-
-        /// <summary>Runs action on the thread that owns form, waiting for it to finish.</summary>
-        internal static void OnUiThread(Form form, Action action)
-        {
-            if (form != null && form.IsHandleCreated && form.InvokeRequired)
-                form.Invoke(action);
-            else
-                action();
-        }
 
         public void ShowErrorDialog(string message)
         {
@@ -122,26 +107,23 @@ namespace Sunny.UI
         /// <summary>Shows text in a small window over the form that closes itself after delay ms.</summary>
         private void ShowTip(string text, int delay, Color color)
         {
-            OnUiThread(this, () =>
+            Form tip = new Form
             {
-                Form tip = new Form
-                {
-                    Text = text,
-                    FormBorderStyle = FormBorderStyle.None,
-                    ShowInTaskbar = false,
-                    StartPosition = FormStartPosition.Manual,
-                    BackColor = color
-                };
-                Size size = TextRenderer.MeasureText(text, tip.Font);
-                tip.ClientSize = new Size(size.Width + 24, size.Height + 24);
-                tip.Controls.Add(new Label { Text = text, ForeColor = Color.White, Location = new Point(12, 12), Size = size });
-                Timer timer = new Timer { Interval = delay };
-                // Under Mono, Close leaves the tip on screen while a modal dialog is open; Dispose takes it away.
-                timer.Tick += (s, e) => { timer.Dispose(); tip.Dispose(); if (!IsDisposed) Invalidate(true); };
-                tip.Location = new Point(Left + (Width - tip.Width) / 2, Top + (Height - tip.Height) / 2);
-                tip.Show(this);
-                timer.Start();
-            });
+                Text = text,
+                FormBorderStyle = FormBorderStyle.None,
+                ShowInTaskbar = false,
+                StartPosition = FormStartPosition.Manual,
+                BackColor = color
+            };
+            Size size = TextRenderer.MeasureText(text, tip.Font);
+            tip.ClientSize = new Size(size.Width + 24, size.Height + 24);
+            tip.Controls.Add(new Label { Text = text, ForeColor = Color.White, Location = new Point(12, 12), Size = size });
+            Timer timer = new Timer { Interval = delay };
+            // Under Mono, Close leaves the tip on screen while a modal dialog is open; Dispose takes it away.
+            timer.Tick += (s, e) => { timer.Dispose(); tip.Dispose(); if (!IsDisposed) Invalidate(true); };
+            tip.Location = new Point(Left + (Width - tip.Width) / 2, Top + (Height - tip.Height) / 2);
+            tip.Show(this);
+            timer.Start();
         }
     }
 
