@@ -683,6 +683,7 @@ namespace RF24_Tool
                                                 btKEY_OpenCOM.Text = "打开串口";
                                                 btKEY_OpenCOM.FillColor = System.Drawing.Color.FromArgb(80, 160, 255);
                                                 mMyComLibAPI = null;
+                                                if (vTimerCom1 != null) vTimerCom1.Dispose();
                                                 vTimerCom1 = null;
                                                 // The remote state is reset only if the module was
                                                 // in command mode. On a close failure, only
@@ -779,6 +780,7 @@ namespace RF24_Tool
                                             btKEY_OpenCOM.Text = "打开串口";
                                             btKEY_OpenCOM.FillColor = System.Drawing.Color.FromArgb(80,160,255);
                                             mMyComLibAPI = null;
+                                            if (vTimerCom1 != null) vTimerCom1.Dispose();
                                             vTimerCom1 = null;
                                             if (inCmdStateFlag != 0)
                                             {
@@ -834,6 +836,7 @@ namespace RF24_Tool
                                             btKEY_OpenCOM.Text = "打开串口";
                                             btKEY_OpenCOM.FillColor = System.Drawing.Color.FromArgb(80, 160, 255);
                                             mMyComLibAPI = null;
+                                            if (vTimerCom1 != null) vTimerCom1.Dispose();
                                             vTimerCom1 = null;
                                             if (inCmdStateFlag != 0)
                                             {

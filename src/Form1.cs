@@ -397,9 +397,9 @@ namespace RF24_Tool
             if (ret == true)
             {
                 this.btKEY_OpenCOM.FillColor = Color.Red;
-                // The timer is restarted only when it already exists, and initTimervTimerCom1
-                // creates one only when the field is null, so as written this call has no effect.
-                if (vTimerCom1 != null) initTimervTimerCom1();
+                // The ack/send timer must run while the port is open; initTimervTimerCom1 creates
+                // one only when there is none.
+                initTimervTimerCom1();
                 this.btKEY_OpenCOM.Text = "关闭串口";
 
                 // cmdNowNum 88 and state 84 mark that the "+++" request to enter command mode is
@@ -413,6 +413,7 @@ namespace RF24_Tool
             else
             {
                 this.ShowErrorDialog("Error：打开串口失败！");
+                if (vTimerCom1 != null) vTimerCom1.Dispose();
                 vTimerCom1 = null;
             }
 
@@ -440,9 +441,10 @@ namespace RF24_Tool
                     this.btKEY_OpenCOM.Text = "打开串口";
                     this.btKEY_OpenCOM.FillColor = Color.FromArgb(80,160,255);
                     // Clearing mMyComLibAPI is what both timers check to stop working. vTimerCom1
-                    // is only dereferenced here; it keeps running, and initTimervTimerCom1 will
-                    // create a second timer on the next open.
+                    // is stopped and dropped here, and initTimervTimerCom1 creates a new one on
+                    // the next open.
                     mMyComLibAPI = null;
+                    if (vTimerCom1 != null) vTimerCom1.Dispose();
                     vTimerCom1 = null;
                     if (inCmdStateFlag == 0)
                     {

@@ -65,8 +65,10 @@ namespace RF24_Tool.Tests
             {
                 app.Click("btKEY_OpenCOM");
                 App.Until(() => app.Text("btKEY_OpenCOM") == "关闭串口", "the port opens");
+                System.Timers.Timer ackTimer = app.C<System.Timers.Timer>("vTimerCom1");
                 app.Click("btKEY_OpenCOM");
                 App.Until(() => app.Text("btKEY_OpenCOM") == "打开串口", "the port closes");
+                Assert.False(ackTimer.Enabled);   // the next open starts a timer of its own
             }
         }
 
