@@ -328,9 +328,10 @@ namespace RF24_Tool
         /// </summary>
         private void sendMsgByCom(byte[] src, ushort xlen)
         {
-            // The write index wraps only when it reaches CON_TXBUF_LEN (4) and no full check is
-            // made, so a fifth command before the reader catches up can overwrite an entry that
-            // has not been sent. The xlen argument is not used; the whole src array is queued.
+            // The write index wraps when it reaches CON_TXBUF_LEN (4). While the slot it points
+            // at still holds an unsent entry the queue is full, and the command is not queued.
+            // The xlen argument is not used; the whole src array is queued.
+            if (mComTxBuf[mTxBufWrPtr % CON_TXBUF_LEN].enable) return;
             if (mTxBufWrPtr >= CON_TXBUF_LEN)
             {
                 mTxBufWrPtr = 0;
@@ -748,10 +749,10 @@ namespace RF24_Tool
             }
             else
             {
-                // Queue empty means read index equals write index. Only one entry is sent per
-                // tick, and a send puts the state back to 84, so at most one command is
-                // outstanding at a time.
-                if (mTxBufWrPtr != mTxBufRdPtr)
+                // Queue empty means read index equals write index, unless the queue is full and
+                // the entry there is still unsent. Only one entry is sent per tick, and a send
+                // puts the state back to 84, so at most one command is outstanding at a time.
+                if (mTxBufWrPtr != mTxBufRdPtr || mComTxBuf[mTxBufRdPtr].enable)
                 {
                     /// tx buffer deal;
                     if (mComTxBuf[mTxBufRdPtr].enable == true)
