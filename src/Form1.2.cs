@@ -448,8 +448,9 @@ namespace RF24_Tool
                         {
                             sValue = MY_DataChange.byteArray_IntStr(iMsg, iLen);
                             int budNum = 0;
-                            // budNum is the number of fields expected: 7 for 2.4G and 9 for 433M.
-                            // Shorter replies are dropped without any update.
+                            // budNum is 7 for 2.4G, whose reply holds a trailing eighth field, and
+                            // 9 for 433M, whose ninth field is the trailing one. Shorter replies are
+                            // dropped without any update.
                             if (rfType == RfType.rf_2_4g)
                             {
                                 budNum = 7;
@@ -460,7 +461,7 @@ namespace RF24_Tool
                             }
 
                             string[] svValve = sValue.Split(',');
-                            if (svValve.Length < budNum)
+                            if (svValve.Length < (rfType == RfType.rf_2_4g ? budNum + 1 : budNum))
                                 break;
 
                             // Field i maps to UI case (char)('0'+i-1). On 2.4G, fields 1..7 go to
