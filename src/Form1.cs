@@ -308,19 +308,24 @@ namespace RF24_Tool
             if (msg == null) return;
             if (msg.Length < 1) return;
             //Add data to Rx_Buffer
-            int room = mComRxBuf.rxBuff.Length - mComRxBuf.pos;
-            if (room < 0) room = 0;
-            mComRxBuf.cnt = (short)Math.Min(msg.Length, room);
-            if (mComRxBuf.cnt > 0)
+            // This runs on the port's watcher thread; myTimeUserTask takes the frame out under the
+            // same lock.
+            lock (mComRxBuf.rxBuff)
             {
-                Array.Copy(msg, 0, mComRxBuf.rxBuff, mComRxBuf.pos, mComRxBuf.cnt);
+                int room = mComRxBuf.rxBuff.Length - mComRxBuf.pos;
+                if (room < 0) room = 0;
+                mComRxBuf.cnt = (short)Math.Min(msg.Length, room);
+                if (mComRxBuf.cnt > 0)
+                {
+                    Array.Copy(msg, 0, mComRxBuf.rxBuff, mComRxBuf.pos, mComRxBuf.cnt);
+                }
+                mComRxBuf.pos = (short)(mComRxBuf.pos + mComRxBuf.cnt);
+                // Every chunk restarts the inter-byte silence timer that myTimeUserTask uses to
+                // detect the end of a frame.
+                mComRxBuf.framewaitFlag = true;
+                mComRxBuf.frameOverTime = 0;
+                mComRxBuf.frameRcvOverFlag = false;
             }
-            mComRxBuf.pos = (short)(mComRxBuf.pos + mComRxBuf.cnt);
-            // Every chunk restarts the inter-byte silence timer that myTimeUserTask uses to detect
-            // the end of a frame.
-            mComRxBuf.framewaitFlag = true;
-            mComRxBuf.frameOverTime = 0;
-            mComRxBuf.frameRcvOverFlag = false;
         }
 
         /// <summary>
@@ -607,16 +612,24 @@ namespace RF24_Tool
                 this.mComRxBuf.frameOverTime++;
                 if (mComRxBuf.frameOverTime >= 4)
                 {
-                    mComRxBuf.framewaitFlag = false;
-                    this.mComRxBuf.frameOverTime = 0;
-                    // Decode has to run before the buffer is cleared and pos reset, because
-                    // decodeRxMsg reads the same array. Setting frameRcvOverFlag afterwards lets
-                    // the parameter-check branch below send its next command.
-                    this.decodeRxMsg(this.mComRxBuf.rxBuff, this.mComRxBuf.pos);
-                    // The clear length is fixed at 256, so it matches rxBuff only while rxBuff is
-                    // allocated with 256 bytes in Form1_Load.
-                    Array.Clear(mComRxBuf.rxBuff, 0, 256);
-                    mComRxBuf.pos = 0;
+                    // The frame is copied out and the buffer cleared under the lock that
+                    // UserComOneRx_Callback takes, so a chunk that arrives while the copy is
+                    // decoded starts the next frame. Setting frameRcvOverFlag afterwards lets the
+                    // parameter-check branch below send its next command.
+                    byte[] rxMsg;
+                    short rxLen;
+                    lock (mComRxBuf.rxBuff)
+                    {
+                        mComRxBuf.framewaitFlag = false;
+                        this.mComRxBuf.frameOverTime = 0;
+                        rxMsg = (byte[])this.mComRxBuf.rxBuff.Clone();
+                        rxLen = this.mComRxBuf.pos;
+                        // The clear length is fixed at 256, so it matches rxBuff only while rxBuff
+                        // is allocated with 256 bytes in Form1_Load.
+                        Array.Clear(mComRxBuf.rxBuff, 0, 256);
+                        mComRxBuf.pos = 0;
+                    }
+                    this.decodeRxMsg(rxMsg, rxLen);
                     mComRxBuf.frameRcvOverFlag = true;
                 }
             }
