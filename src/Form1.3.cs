@@ -567,9 +567,8 @@ namespace RF24_Tool
             
             if (rfType == RfType.rf_2_4g)
             {
-                // The parsed value is checked, but the original text is what gets sent.
-                // int.TryParse accepts leading zeros, signs and surrounding spaces, so "007" is
-                // sent as "AT+RFCH=<007>\r\n".
+                // The parsed value is checked and sent. int.TryParse accepts leading zeros, signs
+                // and surrounding spaces, so " +007" is sent as "AT+RFCH=<7>\r\n".
                 if (i < 0 || i > 255)
                 {
                     ShowErrorDialog("Error：输入的信道值错误，输入信道值需在0~255间！", false);
@@ -578,7 +577,7 @@ namespace RF24_Tool
                 }
                 // The 2.4G type sets its channel with RFCH, and the other type sets its transmit
                 // channel with TFRQ.
-                str = "AT+RFCH=<" + this.textbox_Frep.Text.ToString() + ">" + "\r\n";
+                str = "AT+RFCH=<" + i.ToString() + ">" + "\r\n";
             }
             else
             {
@@ -590,7 +589,7 @@ namespace RF24_Tool
                     this.textbox_Frep.Text = "0";
                     return;
                 }
-                str = "AT+TFRQ=<" + this.textbox_Frep.Text.ToString() + ">" + "\r\n";
+                str = "AT+TFRQ=<" + i.ToString() + ">" + "\r\n";
             }
             g_UartProReg.state = 84;
             mParaChkReg.cmdNowNum = 87;
@@ -635,7 +634,7 @@ namespace RF24_Tool
             }
             else
             {
-                str = "AT+RFRQ=<" + this.textbox_RxFrep.Text.ToString() + ">" + "\r\n";
+                str = "AT+RFRQ=<" + i.ToString() + ">" + "\r\n";
                 g_UartProReg.state = 84;
                 mParaChkReg.cmdNowNum = 87;
                 mMyComLibAPI.myComLibAPI_ComSendStr(str);

@@ -202,7 +202,7 @@ namespace RF24_Tool
             itemChelCheckStr = itemChelCheckStr + comboBox_uartPara.SelectedIndex.ToString() + ",";
 
             // If the text does not parse, the value becomes -1 so the range check below rejects
-            // it. The text as typed, not the parsed number, is what goes into the command.
+            // it. The parsed number, not the text as typed, is what goes into the command.
             if (!int.TryParse(this.textbox_Frep.Text, out checkValue))
                 checkValue = -1;
             if (rfType == RfType.rf_2_4g)
@@ -216,7 +216,7 @@ namespace RF24_Tool
                     return;
                 }
 
-                itemChelCheckStr = itemChelCheckStr + this.textbox_Frep.Text + ",";
+                itemChelCheckStr = itemChelCheckStr + checkValue.ToString() + ",";
             }
             else
             {
@@ -227,7 +227,7 @@ namespace RF24_Tool
                     return;
                 }
 
-                itemChelCheckStr = itemChelCheckStr + this.textbox_Frep.Text + ",";
+                itemChelCheckStr = itemChelCheckStr + checkValue.ToString() + ",";
             }
 
 
@@ -243,7 +243,7 @@ namespace RF24_Tool
                     this.textbox_RxFrep.Text = "0";
                     return;
                 }
-                itemChelCheckStr = itemChelCheckStr + this.textbox_RxFrep.Text + ",";
+                itemChelCheckStr = itemChelCheckStr + checkValue.ToString() + ",";
             }
 
 
