@@ -373,7 +373,12 @@ namespace RF24_Tool
                 ShowErrorDialog("Error：请先进入命令模式！", false);
                 return;
             }
-            // SelectedIndex is -1 when nothing is chosen, and that value is then sent as "<-1>".
+            // An empty Text means no item is chosen, and nothing is sent.
+            if (this.comboBox_setBuad.Text.Length == 0)
+            {
+                ShowErrorDialog("Error：没有选择波特率的参数项！", false);
+                return;
+            }
             int i = this.comboBox_setBuad.SelectedIndex;
             // The combo index is sent as the code itself, so the list order must match the
             // module's numbering. Example: index 3 sends "AT+BAUD=<3>\r\n".
@@ -522,6 +527,11 @@ namespace RF24_Tool
             if (0 == mParaChkReg.step)
             {
                 ShowErrorDialog("Error：请先进入命令模式！", false);
+                return;
+            }
+            if (this.comboBox_uartPara.Text.Length == 0)
+            {
+                ShowErrorDialog("Error：没有选择串口数据格式的参数项！", false);
                 return;
             }
             int i = this.comboBox_uartPara.SelectedIndex;
