@@ -518,7 +518,7 @@ namespace RF24_Tool.Tests
             "sys.stdin.readline(); os.write(m,bytes(i%256 for i in range(1500)))\n" +
             "sys.stdin.readline()\n" +
             "for i in range(300): os.write(m,bytes([i%256]*3)); time.sleep(0.0012)\n" +
-            "sys.stdin.readline(); os.remove(sys.argv[1])\n";
+            "sys.stdin.readline()\n";
 
         [Fact]
         public void Receive_LongFrameAndQuickChunks_ArriveWhole()
