@@ -70,7 +70,7 @@ namespace RF24_Tool
                 return;
             }
 
-            if (this.mMyComLibAPI.myComLipAPI_ChkComState() == false)
+            if (this.mMyComLibAPI.myComLibAPI_ChkComState() == false)
             {
                 ShowErrorDialog("错误提示：串口没有打开...");
                 return;
@@ -104,7 +104,7 @@ namespace RF24_Tool
                 return;
             }
 
-            if (this.mMyComLibAPI.myComLipAPI_ChkComState() == false)
+            if (this.mMyComLibAPI.myComLibAPI_ChkComState() == false)
             {
                 ShowErrorDialog("错误提示：串口没有打开...");
                 return;
@@ -304,7 +304,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...");
                 return;
             }
-            if (this.mMyComLibAPI.myComLipAPI_ChkComState() == false)
+            if (this.mMyComLibAPI.myComLibAPI_ChkComState() == false)
             {
                 ShowErrorDialog("错误提示：串口没有打开...");
                 return;
@@ -339,7 +339,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...");
                 return;
             }
-            if (this.mMyComLibAPI.myComLipAPI_ChkComState() == false)
+            if (this.mMyComLibAPI.myComLibAPI_ChkComState() == false)
             {
                 ShowErrorDialog("错误提示：串口没有打开...");
                 return;
@@ -401,7 +401,7 @@ namespace RF24_Tool
                 return;
             }
             // The port-closed error is shown only while the form is still open.
-            if ((this.mMyComLibAPI.myComLipAPI_ChkComState() == false) && (formClosed == 0))
+            if ((this.mMyComLibAPI.myComLibAPI_ChkComState() == false) && (formClosed == 0))
             {
                 ShowErrorDialog("错误提示：串口没有打开...");
                 return;
@@ -427,7 +427,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...");
                 return;
             }
-            if (this.mMyComLibAPI.myComLipAPI_ChkComState() == false)
+            if (this.mMyComLibAPI.myComLibAPI_ChkComState() == false)
             {
                 ShowErrorDialog("错误提示：串口没有打开...");
                 return;
@@ -462,7 +462,7 @@ namespace RF24_Tool
             formClosed = 1;
             if (this.mMyComLibAPI == null)
                 return;
-            if ((this.mMyComLibAPI.myComLipAPI_ChkComState() == false) &&
+            if ((this.mMyComLibAPI.myComLibAPI_ChkComState() == false) &&
                 (formClosed == 0))
                 return;
 

@@ -1224,7 +1224,7 @@ namespace RF24_Tool
             this.Tip10.TabIndex = 119;
             this.Tip10.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Tip10.Click += new System.EventHandler(this.Tip10_Click);
-            this.Tip10.MouseHover += new System.EventHandler(this.Ti10_MouseHover);
+            this.Tip10.MouseHover += new System.EventHandler(this.Tip10_MouseHover);
             // 
             // label3
             // 

@@ -313,7 +313,7 @@ namespace RF24_Tool
             #endregion
 
             #region com
-            if (mMyComLibAPI.myComLipAPI_ChkComState())
+            if (mMyComLibAPI.myComLibAPI_ChkComState())
             {
                 // This pause lets any pending transmit finish before the port is closed.
                 Thread.Sleep(200);
@@ -345,7 +345,7 @@ namespace RF24_Tool
             {
                 return;
             }
-            else if (!mMyComLibAPI.myComLipAPI_ChkComState())
+            else if (!mMyComLibAPI.myComLibAPI_ChkComState())
             {
                 return;
             }
@@ -368,7 +368,7 @@ namespace RF24_Tool
             #endregion
 
             #region com
-            if (mMyComLibAPI.myComLipAPI_ChkComState())
+            if (mMyComLibAPI.myComLibAPI_ChkComState())
             {
                 Thread.Sleep(200);
                 try
@@ -904,7 +904,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (!mMyComLibAPI.myComLipAPI_ChkComState())
+            if (!mMyComLibAPI.myComLibAPI_ChkComState())
             {
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;

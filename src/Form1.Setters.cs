@@ -361,7 +361,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (false == mMyComLibAPI.myComLipAPI_ChkComState())
+            if (false == mMyComLibAPI.myComLibAPI_ChkComState())
             {
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
@@ -519,7 +519,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (false == mMyComLibAPI.myComLipAPI_ChkComState())
+            if (false == mMyComLibAPI.myComLibAPI_ChkComState())
             {
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
@@ -558,7 +558,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (false == mMyComLibAPI.myComLipAPI_ChkComState())
+            if (false == mMyComLibAPI.myComLibAPI_ChkComState())
             {
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
@@ -621,7 +621,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (false == mMyComLibAPI.myComLipAPI_ChkComState())
+            if (false == mMyComLibAPI.myComLibAPI_ChkComState())
             {
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
@@ -666,7 +666,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (false == mMyComLibAPI.myComLipAPI_ChkComState())
+            if (false == mMyComLibAPI.myComLibAPI_ChkComState())
             {
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
@@ -706,7 +706,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (false == mMyComLibAPI.myComLipAPI_ChkComState())
+            if (false == mMyComLibAPI.myComLibAPI_ChkComState())
             {
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
@@ -733,7 +733,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (false == mMyComLibAPI.myComLipAPI_ChkComState())
+            if (false == mMyComLibAPI.myComLibAPI_ChkComState())
             {
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
@@ -758,7 +758,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (false == mMyComLibAPI.myComLipAPI_ChkComState())
+            if (false == mMyComLibAPI.myComLibAPI_ChkComState())
             {
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
@@ -797,7 +797,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (false == mMyComLibAPI.myComLipAPI_ChkComState())
+            if (false == mMyComLibAPI.myComLibAPI_ChkComState())
             {
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
@@ -837,7 +837,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (false == mMyComLibAPI.myComLipAPI_ChkComState())
+            if (false == mMyComLibAPI.myComLibAPI_ChkComState())
             {
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
@@ -1019,7 +1019,7 @@ namespace RF24_Tool
         // 返回：无
         // 修改记录：无
         ********************************************************/
-        private void Ti10_MouseHover(object sender, EventArgs e)
+        private void Tip10_MouseHover(object sender, EventArgs e)
         {
             toolTip1.AutoPopDelay = 5000;
             toolTip1.InitialDelay = 500;

@@ -359,7 +359,7 @@ namespace RF24_Tool
                 this.ShowErrorDialog("Error：串口没有打开...");
                 return;
             }
-            if (mMyComLibAPI.myComLipAPI_ChkComState() != true)
+            if (mMyComLibAPI.myComLibAPI_ChkComState() != true)
             {
                 this.ShowErrorDialog("Error：串口没有打开...");
                 return;
@@ -399,7 +399,7 @@ namespace RF24_Tool
             mParaChkReg.step = 0;
             mParaChkReg.chkCnt = 0;
 
-            Boolean ret = mMyComLibAPI.myComLipAPI_OpenCom();
+            Boolean ret = mMyComLibAPI.myComLibAPI_OpenCom();
             if (ret == true)
             {
                 this.btKEY_OpenCOM.FillColor = Color.Red;
@@ -492,7 +492,7 @@ namespace RF24_Tool
                     autoOpenComFlag_setFlag = false;
                     autoOpenComFlag = true;
 
-                    Boolean ret = this.mMyComLibAPI.myComLipAPI_OpenCom();
+                    Boolean ret = this.mMyComLibAPI.myComLibAPI_OpenCom();
                     if (ret == true)
                     {
                         this.btKEY_OpenCOM.FillColor = Color.Red;
@@ -600,7 +600,7 @@ namespace RF24_Tool
             {
                 return;
             }
-            if (mMyComLibAPI.myComLipAPI_ChkComState() == false)
+            if (mMyComLibAPI.myComLibAPI_ChkComState() == false)
             {
                 return;
             }
@@ -747,7 +747,7 @@ namespace RF24_Tool
             {
                 return;
             }
-            if (mMyComLibAPI.myComLipAPI_ChkComState() == false)
+            if (mMyComLibAPI.myComLibAPI_ChkComState() == false)
             {
                 return;
             }

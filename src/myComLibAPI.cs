@@ -99,7 +99,7 @@ namespace RF24_Tool
         }
 
         //创建串口对象 0429
-        public bool myComLipAPI_OpenCom()
+        public bool myComLibAPI_OpenCom()
         {
             string portName;
             int baudRate;
@@ -195,7 +195,7 @@ namespace RF24_Tool
         }
 
         //用来判定是否已经打开了端口
-        public bool myComLipAPI_ChkComState()
+        public bool myComLibAPI_ChkComState()
         {
             return mUserCom.IsOpen;
         }

@@ -538,7 +538,7 @@ namespace RF24_Tool.Tests
                 EventInfo frames = api.GetEvent("ComRxMsg_EventCallback");
                 frames.AddEventHandler(com, Delegate.CreateDelegate(frames.EventHandlerType, onFrame.Target, onFrame.Method));
                 api.GetMethod("setComRxEndTimeThr").Invoke(com, new object[] { 9600 });
-                Assert.True((bool)api.GetMethod("myComLipAPI_OpenCom").Invoke(com, null));
+                Assert.True((bool)api.GetMethod("myComLibAPI_OpenCom").Invoke(com, null));
                 Func<int> count = () => { lock (received) return received.Count; };
                 sender.StandardInput.WriteLine();
                 App.Until(() => count() == 1500, "the long frame");
