@@ -95,7 +95,7 @@ namespace RF24_Tool
         /// </summary>
         private void btKey_WritePara_Click(object sender, EventArgs e)
         {
-            string itemChelCheckStr = null;
+            string writeParaStr = null;
             int checkValue = 0;
 
             if (this.mMyComLibAPI == null)
@@ -144,13 +144,13 @@ namespace RF24_Tool
                     ShowErrorDialog("Error：通讯模式的参数错误！取消一键写入参数");
                     return;
                 }
-                itemChelCheckStr = comboBox_setMode.SelectedIndex.ToString() + ",";
+                writeParaStr = comboBox_setMode.SelectedIndex.ToString() + ",";
                 if (this.comboBox_childNode.SelectedIndex > 255 || this.comboBox_childNode.Text.Length == 0)
                 {
                     ShowErrorDialog("Error：Modbus一主多从的站号错误！取消一键写入参数");
                     return;
                 }
-                itemChelCheckStr = itemChelCheckStr + comboBox_childNode.SelectedIndex.ToString() + ",";
+                writeParaStr = writeParaStr + comboBox_childNode.SelectedIndex.ToString() + ",";
             }
             else
             {
@@ -182,7 +182,7 @@ namespace RF24_Tool
                         temp = comboBox_setMode.SelectedIndex + 8;
                     }
                 }
-                itemChelCheckStr = temp.ToString() + ",";
+                writeParaStr = temp.ToString() + ",";
             }
 
             if (this.comboBox_setBuad.Text.Length == 0)
@@ -191,7 +191,7 @@ namespace RF24_Tool
                 return;
             }
 
-            itemChelCheckStr = itemChelCheckStr + comboBox_setBuad.SelectedIndex.ToString() + ",";
+            writeParaStr = writeParaStr + comboBox_setBuad.SelectedIndex.ToString() + ",";
 
             if (this.comboBox_uartPara.Text.Length == 0)
             {
@@ -199,7 +199,7 @@ namespace RF24_Tool
                 return;
             }
 
-            itemChelCheckStr = itemChelCheckStr + comboBox_uartPara.SelectedIndex.ToString() + ",";
+            writeParaStr = writeParaStr + comboBox_uartPara.SelectedIndex.ToString() + ",";
 
             // If the text does not parse, the value becomes -1 so the range check below rejects
             // it. The parsed number, not the text as typed, is what goes into the command.
@@ -216,7 +216,7 @@ namespace RF24_Tool
                     return;
                 }
 
-                itemChelCheckStr = itemChelCheckStr + checkValue.ToString() + ",";
+                writeParaStr = writeParaStr + checkValue.ToString() + ",";
             }
             else
             {
@@ -227,7 +227,7 @@ namespace RF24_Tool
                     return;
                 }
 
-                itemChelCheckStr = itemChelCheckStr + checkValue.ToString() + ",";
+                writeParaStr = writeParaStr + checkValue.ToString() + ",";
             }
 
 
@@ -243,7 +243,7 @@ namespace RF24_Tool
                     this.textbox_RxFrep.Text = "0";
                     return;
                 }
-                itemChelCheckStr = itemChelCheckStr + checkValue.ToString() + ",";
+                writeParaStr = writeParaStr + checkValue.ToString() + ",";
             }
 
 
@@ -253,7 +253,7 @@ namespace RF24_Tool
                 return;
             }
 
-            itemChelCheckStr = itemChelCheckStr + comboBox_airRate.SelectedIndex.ToString() + ",";
+            writeParaStr = writeParaStr + comboBox_airRate.SelectedIndex.ToString() + ",";
 
             if (this.comboBox_Power.Text.Length == 0)
             {
@@ -261,7 +261,7 @@ namespace RF24_Tool
                 return;
             }
 
-            itemChelCheckStr = itemChelCheckStr + comboBox_Power.SelectedIndex.ToString() + ",";
+            writeParaStr = writeParaStr + comboBox_Power.SelectedIndex.ToString() + ",";
 
             if (this.comboBox_AddrEn.Text.Length == 0)
             {
@@ -269,13 +269,13 @@ namespace RF24_Tool
                 return;
             }
 
-            itemChelCheckStr = itemChelCheckStr + comboBox_AddrEn.SelectedIndex.ToString() + ",";
+            writeParaStr = writeParaStr + comboBox_AddrEn.SelectedIndex.ToString() + ",";
 
             // Only the length of the address is checked here. Any 4 characters are appended as
             // they are.
             if (this.tbDeviceAddr.Text.Length == 4)
             {
-                itemChelCheckStr = itemChelCheckStr + this.tbDeviceAddr.Text;
+                writeParaStr = writeParaStr + this.tbDeviceAddr.Text;
 
 
                 // The command number and the parser state are set before the send, so they are
@@ -283,10 +283,10 @@ namespace RF24_Tool
                 autoOpenComFlag_setFlag = true;
                 mParaChkReg.cmdNowNum = 87;
                 g_UartProReg.state = 84;
-                this.mMyComLibAPI.myComLibAPI_ComSendStr("AT+WRIT=<" + itemChelCheckStr + ">\r\n");
+                this.mMyComLibAPI.myComLibAPI_ComSendStr("AT+WRIT=<" + writeParaStr + ">\r\n");
 
                 // Marks that a full write was issued, as opposed to a single-setting change.
-                this.mWiteAll = true;
+                this.mWriteAll = true;
 
                 remoteJudge = RemoteJudge.Nothing;
             }

@@ -447,29 +447,29 @@ namespace RF24_Tool
                         if (readFlag == 0)
                         {
                             sValue = MY_DataChange.byteArray_IntStr(iMsg, iLen);
-                            int budNum = 0;
-                            // budNum is 7 for 2.4G, whose reply holds a trailing eighth field, and
+                            int fieldNum = 0;
+                            // fieldNum is 7 for 2.4G, whose reply holds a trailing eighth field, and
                             // 9 for 433M, whose ninth field is the trailing one. Shorter replies are
                             // dropped without any update.
                             if (rfType == RfType.rf_2_4g)
                             {
-                                budNum = 7;
+                                fieldNum = 7;
                             }
                             else
                             {
-                                budNum = 9;
+                                fieldNum = 9;
                             }
 
-                            string[] svValve = sValue.Split(',');
-                            if (svValve.Length < (rfType == RfType.rf_2_4g ? budNum + 1 : budNum))
+                            string[] svValues = sValue.Split(',');
+                            if (svValues.Length < (rfType == RfType.rf_2_4g ? fieldNum + 1 : fieldNum))
                                 break;
 
                             // Field i maps to UI case (char)('0'+i-1). On 2.4G, fields 1..7 go to
                             // cases '0'..'6', the trailing field (with its last two characters,
                             // the line ending, removed) goes to '7', and field 9 goes to '>'.
-                            for (i = 1; i < budNum + 2; i++)
+                            for (i = 1; i < fieldNum + 2; i++)
                             {
-                                if (i < budNum + 1)
+                                if (i < fieldNum + 1)
                                 {
                                     if (rfType == RfType.rf_433m)
                                     {
@@ -485,29 +485,29 @@ namespace RF24_Tool
                                             }
                                             if(i == 6)
                                             {
-                                                displayForm_UI(0, '9', svValve[i - 1-1]);
+                                                displayForm_UI(0, '9', svValues[i - 1-1]);
                                             }
                                             else if (i == 9)
                                             {
-                                                displayForm_UI(0, 'B', svValve[i - 1 - 1]);
+                                                displayForm_UI(0, 'B', svValues[i - 1 - 1]);
                                             }
                                             else if (i > 6)
                                             {
-                                                displayForm_UI(0, (char)(0x30 + i - 1-1), svValve[i - 1 - 1]);
+                                                displayForm_UI(0, (char)(0x30 + i - 1-1), svValues[i - 1 - 1]);
                                             }
                                             else
-                                                displayForm_UI(0, (char)(0x30 + i - 1), svValve[i - 1 - 1]);
+                                                displayForm_UI(0, (char)(0x30 + i - 1), svValues[i - 1 - 1]);
                                         }
                                         else
-                                            displayForm_UI(0, (char)(0x30 + i - 1), svValve[i - 1]);
+                                            displayForm_UI(0, (char)(0x30 + i - 1), svValues[i - 1]);
                                         
                                     }
                                     else
-                                        displayForm_UI(0, (char)(0x30 + i - 1), svValve[i - 1]);
+                                        displayForm_UI(0, (char)(0x30 + i - 1), svValues[i - 1]);
                                 }
                                 else
                                 {
-                                    if (i == budNum + 1)
+                                    if (i == fieldNum + 1)
                                     {
                                         if (rfType == RfType.rf_433m)
                                         {
@@ -515,17 +515,17 @@ namespace RF24_Tool
                                             // is trimmed of its line ending and shown as case '7'.
                                             // It is then restored so the loop still ends.
                                             i--;
-                                            string tempVal = svValve[i - 1].Substring(0, svValve[i - 1].Length - 2);
-                                            displayForm_UI(0, (char)(0x30 + budNum-2), tempVal);
+                                            string tempVal = svValues[i - 1].Substring(0, svValues[i - 1].Length - 2);
+                                            displayForm_UI(0, (char)(0x30 + fieldNum-2), tempVal);
                                             i++;
                                         }
                                         else
                                         {
-                                            string tempVal = svValve[i - 1].Substring(0, svValve[i - 1].Length - 2);
-                                            displayForm_UI(0, (char)(0x30 + budNum), tempVal);
+                                            string tempVal = svValues[i - 1].Substring(0, svValues[i - 1].Length - 2);
+                                            displayForm_UI(0, (char)(0x30 + fieldNum), tempVal);
                                         }
                                     }
-                                    else displayForm_UI(0, (char)(0x37 + budNum), svValve[i - 1]);
+                                    else displayForm_UI(0, (char)(0x37 + fieldNum), svValues[i - 1]);
                                 }
                             }
                             // Setting readFlag to 1 makes the next frame be parsed as the second
@@ -619,9 +619,9 @@ namespace RF24_Tool
                                 // After a write-all, the module restarts. Locally the port is
                                 // closed and prepared to reopen. Remotely, the tool leaves remote
                                 // mode and closes the port.
-                                if(mWiteAll == true)
+                                if(mWriteAll == true)
                                 {
-                                    mWiteAll = false;
+                                    mWriteAll = false;
                                     if(RemoteFlag != RemoteState.RemoteIn)
                                     {
                                         updateRunMode();   //更新运行模式，关闭串口

@@ -47,7 +47,7 @@ namespace RF24_Tool
 
         Boolean autoOpenComFlag = true;
         Boolean autoOpenComFlag_setFlag = false;
-        Boolean mWiteAll = false;
+        Boolean mWriteAll = false;
 
         private System.Windows.Forms.ToolTip toolTip1;
         private Sunny.UI.UIGroupBox uiGroupBox1;

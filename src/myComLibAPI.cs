@@ -21,7 +21,7 @@ namespace RF24_Tool
         public event ComRxMsg_EventHandler ComRxMsg_EventCallback;
 
         //计时器
-        PerformanceTimer timerXx = new PerformanceTimer();
+        PerformanceTimer rxGapTimer = new PerformanceTimer();
         //电脑端与外部通信的串口
         private SerialPort mUserCom = new SerialPort();
 
@@ -48,7 +48,7 @@ namespace RF24_Tool
             mUserComRxRegs.nowRxBuffer = new byte[1024];
             mUserComRxRegs.rxThreadOn = false;
             // maxWaitTime stays 200 until setComRxEndTimeThr is called. It is compared against
-            // timerXx.Duration.
+            // rxGapTimer.Duration.
             mUserComRxRegs.maxWaitTime = 200;
         }
 
@@ -248,11 +248,11 @@ namespace RF24_Tool
             while (mUserComRxRegs.rxThreadOn)
             {
                 Thread.Sleep(1);
-                timerXx.Stop();
+                rxGapTimer.Stop();
                 if (mUserComRxRegs.nowRxLen > 0)
                 {
                     //接收数据超过指定的时间：判定为数据收完
-                    if (timerXx.Duration > mUserComRxRegs.maxWaitTime)
+                    if (rxGapTimer.Duration > mUserComRxRegs.maxWaitTime)
                     {
                         // ComPort_DataReceived waits on this lock, so a chunk that arrives while the
                         // frame is handed on starts the next frame instead of being lost.
@@ -306,7 +306,7 @@ namespace RF24_Tool
                 n = mUserCom.Read(datBuf, 0, datBuf.Length);
                 if (n > 0)
                 {
-                    timerXx.Start();
+                    rxGapTimer.Start();
                     // rxStep 0 means no frame is in progress. The first chunk is copied from index
                     // 0 and starts the watcher thread. Later chunks are appended at nowRxLen until
                     // the watcher resets rxStep. A frame that outgrows the receive buffer gets a
