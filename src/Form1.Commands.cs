@@ -76,7 +76,7 @@ namespace RF24_Tool
                 return;
             }
 
-            if (this.mParaChkReg.step == 0)
+            if (this.mParaChkReg.step == C_STEP_OFF)
             {
                 ShowErrorDialog("Error：请先进入命令模式！");
                 return;
@@ -110,7 +110,7 @@ namespace RF24_Tool
                 return;
             }
 
-            if (this.mParaChkReg.step == 0)
+            if (this.mParaChkReg.step == C_STEP_OFF)
             {
                 ShowErrorDialog("Error：请先进入命令模式！");
                 return;
@@ -310,7 +310,7 @@ namespace RF24_Tool
                 return;
             }
 
-            if (this.mParaChkReg.step == 0)
+            if (this.mParaChkReg.step == C_STEP_OFF)
             {
                 ShowErrorDialog("Error：请先进入命令模式！");
                 return;
@@ -347,7 +347,7 @@ namespace RF24_Tool
 
             RemoteFlag = RemoteState.RemoteOut;
 
-            if (this.mParaChkReg.step == 1)
+            if (this.mParaChkReg.step == C_STEP_ON)
             {
                 this.doExit_Func();
                 this.inCmdStateFlag = 0;
@@ -406,7 +406,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...");
                 return;
             }
-            if (this.mParaChkReg.step == 0)
+            if (this.mParaChkReg.step == C_STEP_OFF)
             {
                 ShowErrorDialog("Error：已经退出命令模式！");
                 return;
@@ -433,7 +433,7 @@ namespace RF24_Tool
                 return;
             }
 
-            if (this.mParaChkReg.step == 0)
+            if (this.mParaChkReg.step == C_STEP_OFF)
             {
                 ShowErrorDialog("Error：请先进入命令模式！");
                 return;
@@ -466,7 +466,7 @@ namespace RF24_Tool
                 (formClosed == 0))
                 return;
 
-            if (this.mParaChkReg.step == 0)
+            if (this.mParaChkReg.step == C_STEP_OFF)
                 return;
             mustExit_RunMode();
         }

@@ -308,7 +308,7 @@ namespace RF24_Tool
             #region 状态机
             // This resets the parameter-check state machine. With step at 0, btKey_SetMode_Click
             // refuses to send settings until command mode is entered again.
-            mParaChkReg.step = 0; mParaChkReg.ntime = 0; mParaChkReg.chkCnt = 0; mParaChkReg.enable = false;
+            mParaChkReg.step = C_STEP_OFF; mParaChkReg.ntime = 0; mParaChkReg.chkCnt = 0; mParaChkReg.enable = false;
             displayForm_UI(0, 'a', "0");
             #endregion
 
@@ -363,7 +363,7 @@ namespace RF24_Tool
 
             /* means:the device are going to changed setting status.Please close the uart  */
             #region 状态机
-            mParaChkReg.step = 0; mParaChkReg.ntime = 0; mParaChkReg.chkCnt = 0; mParaChkReg.enable = false;
+            mParaChkReg.step = C_STEP_OFF; mParaChkReg.ntime = 0; mParaChkReg.chkCnt = 0; mParaChkReg.enable = false;
             displayForm_UI(0,'a', "0");
             #endregion
 
@@ -421,9 +421,9 @@ namespace RF24_Tool
                 displayForm_UI(0, 'U', MY_DataChange.byteArray_IntStr(iMsg, iLen));
                 // The command-mode button is reset only if the state machine thought the module
                 // was still in command mode.
-                if (mParaChkReg.step != 0)
+                if (mParaChkReg.step != C_STEP_OFF)
                 {
-                    mParaChkReg.step = 0;
+                    mParaChkReg.step = C_STEP_OFF;
                     displayForm_UI(0, 'a', "0");
                 }
                 if (RemoteFlag == RemoteState.RemoteIn)
@@ -870,7 +870,7 @@ namespace RF24_Tool
                         // of C_MAX_CHKTIME so that the first periodic check comes almost at once.
                         if (iMsg[0] == 'S' && iMsg[1] == 'e' && iMsg[2] == 't') //"Set"
                         {
-                            mParaChkReg.step = 1;
+                            mParaChkReg.step = C_STEP_ON;
                             enterSettings = 0;
                             mParaChkReg.ntime = (ushort)(C_MAX_CHKTIME - 2);
                             mParaChkReg.chkCnt = 0;
@@ -909,7 +909,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (mParaChkReg.step == 0)
+            if (mParaChkReg.step == C_STEP_OFF)
             {
                 ShowErrorDialog("Error：请先进入命令模式！", false);
                 return;

@@ -296,7 +296,7 @@ namespace RF24_Tool
                 {
                     g_UartProReg.state = 84;
                     readFlag = 0;
-                    mParaChkReg.step = 1;
+                    mParaChkReg.step = C_STEP_ON;
                     mParaChkReg.ntime = C_MAX_CHKTIME - 2;
                     mParaChkReg.chkCnt = 0;
                     mParaChkReg.enable = true;
@@ -309,7 +309,7 @@ namespace RF24_Tool
                     // the check idle with step 0.
                     remoteJudge = RemoteJudge.CheckBoxFirst;
                     RemoteFlag = RemoteState.RemoteOut;
-                    mParaChkReg.step = 0;
+                    mParaChkReg.step = C_STEP_OFF;
                     mParaChkReg.enable = false;
                 }
             }
@@ -322,7 +322,7 @@ namespace RF24_Tool
                 this.comboBox_uartPara.Enabled = true; this.btKey_SetComPara.Enabled = true;
                 remoteJudge = RemoteJudge.Nothing;
                 RemoteFlag = RemoteState.RemoteOut;
-                mParaChkReg.step = 0;
+                mParaChkReg.step = C_STEP_OFF;
                 mParaChkReg.enable = false;
                 rdRemoteParamFlag = 0;
             }
@@ -368,7 +368,7 @@ namespace RF24_Tool
             }
             // Step 0 means command mode has not been entered. Every setter refuses to send until
             // it has.
-            if (0 == mParaChkReg.step)
+            if (C_STEP_OFF == mParaChkReg.step)
             {
                 ShowErrorDialog("Error：请先进入命令模式！", false);
                 return;
@@ -524,7 +524,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (0 == mParaChkReg.step)
+            if (C_STEP_OFF == mParaChkReg.step)
             {
                 ShowErrorDialog("Error：请先进入命令模式！", false);
                 return;
@@ -563,7 +563,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (0 == mParaChkReg.step)
+            if (C_STEP_OFF == mParaChkReg.step)
             {
                 ShowErrorDialog("Error：请先进入命令模式！", false);
                 return;
@@ -626,7 +626,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (0 == mParaChkReg.step)
+            if (C_STEP_OFF == mParaChkReg.step)
             {
                 ShowErrorDialog("Error：请先进入命令模式！", false);
                 return;
@@ -671,7 +671,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (0 == mParaChkReg.step)
+            if (C_STEP_OFF == mParaChkReg.step)
             {
                 ShowErrorDialog("Error：请先进入命令模式！", false);
                 return;
@@ -711,7 +711,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (0 == mParaChkReg.step)
+            if (C_STEP_OFF == mParaChkReg.step)
             {
                 ShowErrorDialog("Error：请先进入命令模式！", false);
                 return;
@@ -738,7 +738,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (0 == mParaChkReg.step)
+            if (C_STEP_OFF == mParaChkReg.step)
             {
                 ShowErrorDialog("Error：请先进入命令模式！", false);
                 return;
@@ -763,7 +763,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (0 == mParaChkReg.step)
+            if (C_STEP_OFF == mParaChkReg.step)
             {
                 ShowErrorDialog("Error：请先进入命令模式！", false);
                 return;
@@ -802,7 +802,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (0 == mParaChkReg.step)
+            if (C_STEP_OFF == mParaChkReg.step)
             {
                 ShowErrorDialog("Error：请先进入命令模式！", false);
                 return;
@@ -842,7 +842,7 @@ namespace RF24_Tool
                 ShowErrorDialog("错误提示：串口没有打开...", false);
                 return;
             }
-            if (0 == mParaChkReg.step)
+            if (C_STEP_OFF == mParaChkReg.step)
             {
                 ShowErrorDialog("Error：请先进入命令模式！", false);
                 return;

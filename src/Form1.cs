@@ -396,7 +396,7 @@ namespace RF24_Tool
             mParaChkReg.ntime = 0;
             mParaChkReg.enable = true;
             mParaChkReg.cmdNum = 1;
-            mParaChkReg.step = 0;
+            mParaChkReg.step = C_STEP_OFF;
             mParaChkReg.chkCnt = 0;
 
             Boolean ret = mMyComLibAPI.myComLibAPI_OpenCom();
@@ -486,7 +486,7 @@ namespace RF24_Tool
                     mParaChkReg.ntime = 0;
                     mParaChkReg.enable = true;
                     mParaChkReg.cmdNum = 1;
-                    mParaChkReg.step = 0;
+                    mParaChkReg.step = C_STEP_OFF;
                     mParaChkReg.chkCnt = 0;
 
                     autoOpenComFlag_setFlag = false;
@@ -509,7 +509,7 @@ namespace RF24_Tool
                         {
                             g_UartProReg.state = 84;
                             readFlag = 0;
-                            mParaChkReg.step = 1;
+                            mParaChkReg.step = C_STEP_ON;
                             // This is 27 - 2 = 25. Because polling requires ntime > 27, it fires
                             // on the 3rd tick after state 84 clears.
                             mParaChkReg.ntime = C_MAX_CHKTIME-2;
@@ -636,7 +636,7 @@ namespace RF24_Tool
             // Step 0 means no parameter read cycle is running. Here enterSettings, once set to 1
             // or more, counts ticks; at 50 (about 1 s at 20 ms) it is reset and the local-module
             // failure dialog is shown.
-            if (this.mParaChkReg.step == 0)
+            if (this.mParaChkReg.step == C_STEP_OFF)
             {
                 if (enterSettings >= 1)
                 {
