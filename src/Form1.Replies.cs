@@ -872,7 +872,7 @@ namespace RF24_Tool
                         {
                             mParaChkReg.step = C_STEP_ON;
                             enterSettings = 0;
-                            mParaChkReg.ntime = (ushort)(C_MAX_CHKTIME - 2);
+                            mParaChkReg.ntime = C_MAX_CHKTIME - 2;
                             mParaChkReg.chkCnt = 0;
                             mParaChkReg.enable = true;
                             inCmdStateFlag = 1;

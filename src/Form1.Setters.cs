@@ -776,9 +776,8 @@ namespace RF24_Tool
                 return;
             }
             //定义临时变量
-            string str = "";
             // Example: the third list entry, index 2, sends "AT+RFDR=<2>\r\n".
-            str = "AT+RFDR=<" + this.comboBox_airRate.SelectedIndex.ToString() + ">" + "\r\n";
+            string str = "AT+RFDR=<" + this.comboBox_airRate.SelectedIndex.ToString() + ">" + "\r\n";
             mParaChkReg.cmdNowNum = 87;
             g_UartProReg.state = 84;
             mMyComLibAPI.myComLibAPI_ComSendStr(str);
@@ -815,10 +814,9 @@ namespace RF24_Tool
                 return;
             }
             //定义临时变量
-            string str = "";
             // Example: index 0 sends "AT+RAPW=<0>\r\n". The list order must match the module's
             // power codes.
-            str = "AT+RAPW=<" + this.comboBox_Power.SelectedIndex.ToString() + ">" + "\r\n";
+            string str = "AT+RAPW=<" + this.comboBox_Power.SelectedIndex.ToString() + ">" + "\r\n";
             mParaChkReg.cmdNowNum = 87;
             g_UartProReg.state = 84;
             mMyComLibAPI.myComLibAPI_ComSendStr(str);

@@ -163,9 +163,9 @@ namespace RF24_Tool
                 mComDeviceEnty.comDataLen = Convert.ToInt32(this.setUartDataNumCb.Text);//Data Bit
                 // SelectedItem is null when no port is selected, which throws here. The callers
                 // first check that the port name has at least 3 characters.
-                mComDeviceEnty.comNumber = (this.cbbComList.SelectedItem).ToString();//comNumber
-                mComDeviceEnty.comStopLen = this.setUartStopNumCb.Text.ToString();
-                mComDeviceEnty.comChkMode = this.setUartCheckNumCb.Text.ToString();
+                mComDeviceEnty.comNumber = this.cbbComList.SelectedItem.ToString();//comNumber
+                mComDeviceEnty.comStopLen = this.setUartStopNumCb.Text;
+                mComDeviceEnty.comChkMode = this.setUartCheckNumCb.Text;
                 mComDeviceEnty.comUserName = tUserComName;
             }
             else

@@ -6,13 +6,11 @@ namespace RF24_Tool
         public static string byteArray_IntStr(byte[] msg, int len)
         {
             char[] tt = new char[len];
-            string ostr = "";
             for (int i = 0; i < len; i++)
             {
                 tt[i] = (char)msg[i];
             }
-            ostr = new string(tt);
-            return ostr;
+            return new string(tt);
         }
 
         //0507测试
@@ -32,7 +30,6 @@ namespace RF24_Tool
         public static string byteArray_HexStr(byte[] msg, int len)
         {
             int j;
-            string tStr;
             char[] tmpArr = new char[len * 3];
             j = 0;
             for (int i = 0; i < len; i++)
@@ -42,8 +39,7 @@ namespace RF24_Tool
                 tmpArr[j++] = HexByte_Char((byte)(ch & 0xF));
                 tmpArr[j++] = ' ';
             }
-            tStr = new string(tmpArr);
-            return tStr;
+            return new string(tmpArr);
         }
 
 

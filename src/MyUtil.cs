@@ -60,7 +60,6 @@ namespace RF24_Tool
         public static string byteArray_HexStr(byte[] msg, int len)
         {
             int j;
-            string tStr;
             char[] tmpArr = new char[len * 3];
             j = 0;
             for (int i = 0; i < len; i++)
@@ -70,8 +69,7 @@ namespace RF24_Tool
                 tmpArr[j++] = HexByte_Char((byte)(ch & 0xF));
                 tmpArr[j++] = ' ';
             }
-            tStr = new string(tmpArr);
-            return tStr;
+            return new string(tmpArr);
         }
 
         //0429
