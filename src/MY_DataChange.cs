@@ -143,11 +143,11 @@ namespace RF24_Tool
             int wCRCTalbeAbs = 0xA001;
             int wCRC = 0xFFFF;
 
-            for (int num1 = 0; num1 < len; ++num1)
+            for (int i = 0; i < len; ++i)
             {
-                wCRC ^= msgBuf[num1];
+                wCRC ^= msgBuf[i];
                 
-                for (byte num2 = 0; num2 < 8; ++num2)
+                for (byte j = 0; j < 8; ++j)
                 {
                     int tFlag = wCRC & 1;
                     wCRC >>= 1;
